@@ -1,0 +1,164 @@
+using UnityEngine;
+
+[System.Serializable]
+public class AltYuzgec_Gelistirme : MonoBehaviour
+{
+	/// <summary>
+	/// Price in blood for the next level; overwritten every step from the current level.
+	/// </summary>
+	public float Fiyat;
+	public TextMesh Yazi;
+	public TextMesh FiyatYazi;
+	public int SonrakiSeviye;
+	
+	public GameObject SeviyeKutusu01;
+	public GameObject SeviyeKutusu02;
+	public GameObject SeviyeKutusu03;
+	public GameObject SeviyeKutusu04;
+	public GameObject SeviyeKutusu05;
+	
+	/// <summary>
+	/// Set after a purchase to block a second purchase from the same click until OnaySuresi passes
+	/// 100 steps.
+	/// </summary>
+	public bool OnayDurumu;
+	public int  OnaySuresi;
+	
+	public AltYuzgec_Gelistirme()
+	{
+		Fiyat=3f;
+	}
+	
+	public virtual void Start()
+	{
+		if(PlayerPrefs.GetInt("Dil_Ayari")==1)
+			Yazi.text = "Alt Yüzgeç"; 
+		if(PlayerPrefs.GetInt("Dil_Ayari")==0)
+			Yazi.text = "Bottom Fin"; 
+	}
+	
+	public virtual void FixedUpdate()
+	{
+		bool Onay=true;
+		
+		// Below level 5 the price is shown; at level 5 a language-dependent max label replaces it.
+		if(PiranhaOzellikler.Piranha_AltYuzgec_Seviye < 5)	
+			FiyatYazi.text=string.Empty + Fiyat+"LT";
+		else
+		{
+			if(PlayerPrefs.GetInt("Dil_Ayari")==1)
+				FiyatYazi.text="SON";
+			if(PlayerPrefs.GetInt("Dil_Ayari")==0)
+				FiyatYazi.text="MAX";
+		}
+		//--------------------------------------------------------------------- Görsel Efektler
+		float Mouse_X = Input.mousePosition.x;
+		float Mouse_Y = Input.mousePosition.y;
+				
+		Ray MouseRay = Camera.main.ScreenPointToRay(new Vector3(Mouse_X,Mouse_Y,0)); 
+		RaycastHit MouseRayHit=default(RaycastHit);
+		
+		// Each level block lights boxes 1 to N in red and sets the next level and its price: 1→2
+		// costs 5, 2→3 costs 12, 3→4 costs 19, 4→5 costs 26.
+		if(PiranhaOzellikler.Piranha_AltYuzgec_Seviye == 1)
+		{
+		 	// A new material is created every physics step while the level stays the same.
+		 	SeviyeKutusu01.renderer.material = new Material( Shader.Find ("Toon/Basic"));
+		 	SeviyeKutusu01.renderer.material.color = Color.red;	
+			
+			SonrakiSeviye=2;
+			Fiyat=5;
+		}
+		
+		if(PiranhaOzellikler.Piranha_AltYuzgec_Seviye == 2)
+		{
+		 	SeviyeKutusu01.renderer.material = new Material( Shader.Find ("Toon/Basic"));
+		 	SeviyeKutusu01.renderer.material.color = Color.red;	
+		 	SeviyeKutusu02.renderer.material = new Material( Shader.Find ("Toon/Basic"));
+		 	SeviyeKutusu02.renderer.material.color = Color.red;	
+			
+			SonrakiSeviye=3;
+			Fiyat=12;
+		}
+		
+		if(PiranhaOzellikler.Piranha_AltYuzgec_Seviye == 3)
+		{
+		 	SeviyeKutusu01.renderer.material = new Material( Shader.Find ("Toon/Basic"));
+		 	SeviyeKutusu01.renderer.material.color = Color.red;	
+		 	SeviyeKutusu02.renderer.material = new Material( Shader.Find ("Toon/Basic"));
+		 	SeviyeKutusu02.renderer.material.color = Color.red;	
+		 	SeviyeKutusu03.renderer.material = new Material( Shader.Find ("Toon/Basic"));
+		 	SeviyeKutusu03.renderer.material.color = Color.red;	
+			
+			SonrakiSeviye=4;
+			Fiyat=19;
+		}
+		
+		if(PiranhaOzellikler.Piranha_AltYuzgec_Seviye == 4)
+		{
+		 	SeviyeKutusu01.renderer.material = new Material( Shader.Find ("Toon/Basic"));
+		 	SeviyeKutusu01.renderer.material.color = Color.red;	
+			SeviyeKutusu02.renderer.material = new Material( Shader.Find ("Toon/Basic"));
+		 	SeviyeKutusu02.renderer.material.color = Color.red;	
+			SeviyeKutusu03.renderer.material = new Material( Shader.Find ("Toon/Basic"));
+		 	SeviyeKutusu03.renderer.material.color = Color.red;	
+			SeviyeKutusu04.renderer.material = new Material( Shader.Find ("Toon/Basic"));
+		 	SeviyeKutusu04.renderer.material.color = Color.red;	
+			
+			SonrakiSeviye=5;
+			Fiyat=26;
+		}
+		
+		if(PiranhaOzellikler.Piranha_AltYuzgec_Seviye == 5)
+		{
+		 	SeviyeKutusu01.renderer.material = new Material( Shader.Find ("Toon/Basic"));
+		 	SeviyeKutusu01.renderer.material.color = Color.red;		
+			SeviyeKutusu02.renderer.material = new Material( Shader.Find ("Toon/Basic"));
+		 	SeviyeKutusu02.renderer.material.color = Color.red;	
+			SeviyeKutusu03.renderer.material = new Material( Shader.Find ("Toon/Basic"));
+		 	SeviyeKutusu03.renderer.material.color = Color.red;
+			SeviyeKutusu04.renderer.material = new Material( Shader.Find ("Toon/Basic"));
+		 	SeviyeKutusu04.renderer.material.color = Color.red;
+			SeviyeKutusu05.renderer.material = new Material( Shader.Find ("Toon/Basic"));
+		 	SeviyeKutusu05.renderer.material.color = Color.red;
+			
+			// Level 5 has no next level, so SonrakiSeviye keeps 5 and the price only feeds the
+			// display check.
+			Fiyat=30;
+		}
+		
+		//---------------------------------------------------------------------- Geliştirme UI
+		
+		if(Physics.Raycast(MouseRay,out MouseRayHit,500))
+			if(	MouseRayHit.collider.transform.tag == "AltYuzgec_Buton")
+			if(Input.GetMouseButtonUp(0))
+				if(PiranhaDegiskenler.ToplamKan>Fiyat && PiranhaOzellikler.Piranha_AltYuzgec_Seviye < 5 && OnayDurumu == false)
+			{
+				// The level and balance change only in memory; they are saved when the back button
+				// is pressed.
+				PiranhaOzellikler.Piranha_AltYuzgec_Seviye=SonrakiSeviye;
+				// The balance must be strictly greater than the price, so exactly 5 blood cannot
+				// buy the 1→2 step.
+				PiranhaDegiskenler.ToplamKan=PiranhaDegiskenler.ToplamKan-Fiyat;			
+				OnayDurumu=true;
+			}
+		else
+				Debug.Log("Ne yazıkki yeterli bakiyeniz yok");
+		
+		//---------------------------------------------------------------------- BackRoundProgresses
+		
+		if(OnayDurumu == Onay)
+		{
+			OnaySuresi++;
+			if(OnaySuresi > 100)
+			OnayDurumu = false;
+		}
+		
+		if(OnayDurumu == false)
+			OnaySuresi = 0;
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,42 @@
+using System.Collections.Generic;
+using Boo.Lang.Runtime;
+
+/// <summary>
+/// Each frame sorts all "YolNoktasi" objects by distance and leaves Objeler set to the last one.
+/// </summary>
+[System.Serializable]
+public class Deneme : UnityEngine.MonoBehaviour
+{
+	public UnityEngine.GameObject Objeler;
+	public virtual void Update()
+	{
+		UnityEngine.GameObject[] Close = UnityEngine.GameObject.FindGameObjectsWithTag("YolNoktasi");
+		List<UnityEngine.GameObject> yakinlar = new List<UnityEngine.GameObject>(Close);
+		yakinlar.Sort(ByDistance);
+		System.Collections.IEnumerator numaralandirici = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(yakinlar);
+		while (numaralandirici.MoveNext())
+		{
+			object eleman = numaralandirici.Current;
+			UnityEngine.GameObject Cl;
+			if (!(eleman is UnityEngine.GameObject))
+			{
+				eleman = RuntimeServices.Coerce(eleman, typeof(UnityEngine.GameObject));
+			}
+			Cl = (UnityEngine.GameObject)eleman;
+			Objeler = Cl;
+			UnityScript.Lang.UnityRuntimeServices.Update(numaralandirici, Cl);
+		}
+	}
+	/// <summary>
+	/// Comparison is b against a, so the sort is descending: farthest first, and the last element
+	/// is the nearest.
+	/// </summary>
+	public virtual int ByDistance(UnityEngine.GameObject a, UnityEngine.GameObject b)
+	{
+		float distA = UnityEngine.Vector3.Distance(transform.position, a.transform.position);
+		return UnityEngine.Vector3.Distance(transform.position, b.transform.position).CompareTo(distA);
+	}
+	public virtual void Main()
+	{
+	}
+}
