@@ -19,7 +19,7 @@ public static class Program
 		Engine.LoadNow(args.Length > 0 ? args[0] : "Intro");
 		string line;
 		while (!Engine.quitRequested && (line = Console.ReadLine()) != null)
-			if (line.Trim() != "") Run(line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries));
+			Run(line);
 		if (Engine.quitRequested) Console.WriteLine("quit");
 	}
 
@@ -42,8 +42,11 @@ public static class Program
 		return 2;
 	}
 
-	static void Run(string[] w)
+	/// <summary>One typed line: frames, mouse, click, hold, key, seed, show, inspect or add.</summary>
+	public static void Run(string line)
 	{
+		string[] w = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+		if (w.Length == 0) return;
 		switch (w[0])
 		{
 			case "frames": Frames(int.Parse(w[1])); break;

@@ -29,7 +29,7 @@ public class AnaMenu : MonoBehaviour
 	public virtual void Start()
 	{
 		// Copies the saved total into the shared static at start; the reward below adds to that
-		// static, not to the saved key.
+		// static and saves it.
 		PiranhaDegiskenler.ToplamKan = PlayerPrefs.GetInt("Toplam_Kan");
 		if (PlayerPrefs.GetInt("Dil_Ayari") == 0)
 		{
@@ -101,6 +101,7 @@ public class AnaMenu : MonoBehaviour
 				if (this.Kazanc == 0)
 				{
 					PiranhaDegiskenler.ToplamKan += 5;
+					PlayerPrefs.SetInt("Toplam_Kan", (int)PiranhaDegiskenler.ToplamKan);
 					PlayerPrefs.SetInt("Kazanc", 1);
 				}
 				Application.OpenURL("https://www.facebook.com/sharer/sharer.php?u=https://play.google.com/store/apps/details?id=ccom.examplegames.ThePiranha");
@@ -110,6 +111,7 @@ public class AnaMenu : MonoBehaviour
 				if (this.Kazanc == 0)
 				{
 					PiranhaDegiskenler.ToplamKan += 5;
+					PlayerPrefs.SetInt("Toplam_Kan", (int)PiranhaDegiskenler.ToplamKan);
 					PlayerPrefs.SetInt("Kazanc", 1);
 				}
 				Application.OpenURL("https://twitter.com/intent/tweet?hashtags=The Piranha&related=ExampleDev&source=tweetbutton&text=Çılgın Piranha plaj sakinlerini coşturuyor!.. Hemen denemelisin !&url=https://play.google.com/store/apps/details?id=ccom.examplegames.ThePiranha&via=ExampleDev");

@@ -81,9 +81,7 @@ public class PiranhaOzellikler : MonoBehaviour {
 	public static int Piranha_Disler_Seviye = 1;
 
 	public virtual void Start () {
-		// The teeth level is read from the key "Toplam_Kan", not from a level key, so any stored
-		// value other than 2 to 5 leaves the teeth and bite damage unchanged.
-		Piranha_Disler_Seviye = PlayerPrefs.GetInt("Toplam_Kan");
+		Piranha_Disler_Seviye = PlayerPrefs.GetInt("Disler_Seviye");
 		Piranha_AltYuzgec_Seviye = PlayerPrefs.GetInt("AlYuzgec_Seviye");
 		Piranha_Yuzgec_Seviye = PlayerPrefs.GetInt("Yuzgec_Seviye");
 		Piranha_SirtYuzgec_Seviye = PlayerPrefs.GetInt("SirtYuzgec_Seviye");
