@@ -12,7 +12,7 @@ namespace UnityEngine
 		None = 0,
 		FreezePositionX = 2, FreezePositionY = 4, FreezePositionZ = 8,
 		FreezeRotationX = 16, FreezeRotationY = 32, FreezeRotationZ = 64,
-		FreezePosition = 14, FreezeRotation = 112, FreezeAll = 126
+		FreezeRotation = 112, FreezeAll = 126
 	}
 
 	public class Rigidbody : Component
@@ -114,14 +114,12 @@ namespace UnityEngine
 	public class Collision
 	{
 		public GameObject gameObject { get; internal set; }
-		public Transform transform => gameObject.transform;
 	}
 
 	public struct RaycastHit
 	{
 		public Collider collider { get; internal set; }
 		public Vector3 point { get; internal set; }
-		public float distance { get; internal set; }
 		/// <summary>The hit collider's rigidbody object, else the collider's own.</summary>
 		public Transform transform => collider == null ? null : (collider.Body?.transform ?? collider.transform);
 	}
@@ -139,7 +137,7 @@ namespace UnityEngine
 				if (c.Enter(ray, out float d) && d <= best)
 				{
 					best = d;
-					hit = new RaycastHit { collider = c, point = ray.origin + ray.direction * d, distance = d };
+					hit = new RaycastHit { collider = c, point = ray.origin + ray.direction * d };
 				}
 			return hit.collider != null;
 		}
