@@ -12,7 +12,6 @@ public static class Program
 {
 	public static void Main(string[] args)
 	{
-		CultureInfo.DefaultThreadCurrentCulture = CultureInfo.InvariantCulture;
 		CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 		Scenes.Register();
 		Engine.SceneLoaded += name => Console.WriteLine("scene " + name);
