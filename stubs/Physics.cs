@@ -150,12 +150,13 @@ namespace UnityEngine
 			foreach (GameObject g in Engine.SceneObjects())
 				if (g.rigidbody is Rigidbody r && !r.isKinematic) r.Step(Time.deltaTime);
 			var solid = Colliders().Where(c => !c.isTrigger).ToList();
+			var bodies = solid.Select(c => c.Body).ToList();
 			var entered = new List<(Collider, Collider)>();
 			for (int i = 0; i < solid.Count; i++)
 				for (int j = i + 1; j < solid.Count; j++)
 				{
 					Collider a = solid[i], b = solid[j];
-					Rigidbody ra = a.Body, rb = b.Body;
+					Rigidbody ra = bodies[i], rb = bodies[j];
 					bool moving = (ra != null && !ra.isKinematic) || (rb != null && !rb.isKinematic);
 					if (!moving || (ra != null && ra == rb)) continue;
 					bool now = a.Overlaps(b);
