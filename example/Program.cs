@@ -41,7 +41,7 @@ public static class Program
 		return 2;
 	}
 
-	/// <summary>One typed line: frames, mouse, click, hold, key, seed, show, inspect or add.</summary>
+	/// <summary>One typed line: frames, mouse, click, hold, key, steps, seed, show, inspect or add.</summary>
 	public static void Run(string line)
 	{
 		string[] w = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
@@ -65,6 +65,7 @@ public static class Program
 				Input.SetKey(key, false);
 				Frames(1);
 				break;
+			case "steps": Engine.fixedSteps = int.Parse(w[1]); break;
 			case "seed": UnityEngine.Random.InitState(int.Parse(w[1])); break;
 			case "show": Show(); break;
 			case "inspect": Inspect(Engine.SceneObjects().First(o => o.name == w[1])); break;

@@ -120,9 +120,9 @@ public class Dalgic02Hareket : MonoBehaviour
                 
                 YonSayaci ++;
             
-                // YonSayaci is incremented just above and resets to 0 after 300, so it is never 0
-                // when this runs and the random direction pick never happens here.
-                if(YonSayaci == 0)
+                // YonSayaci is incremented just above and resets to 0 after 300, so it is 1 on the
+                // first step of each cycle, when the random direction is picked.
+                if(YonSayaci == 1)
                     Yon = Random.Range(0,2);
                 
                 if(YonSayaci > 0 & YonSayaci < 30)

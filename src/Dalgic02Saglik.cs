@@ -18,9 +18,9 @@ public class Dalgic02Saglik : MonoBehaviour
     void FixedUpdate ()
     {
         int Index = 0;
-        if(Saglik < 95)
+        // The damaged material is made once, when the texture is not yet the damaged one.
+        if(Saglik < 95 && InsanMesh.renderer.material.mainTexture != Kaplama90HP)
         {
-            // A new Material is created on every step while health is under 95.
             InsanMesh.renderer.material = new Material(Shader.Find("Toon/Basic"));
             InsanMesh.renderer.material.mainTexture = Kaplama90HP;
             InsanMesh.renderer.material.color = Color.white;
@@ -28,9 +28,11 @@ public class Dalgic02Saglik : MonoBehaviour
         
         if(Saglik < 75)
         {
-            // Below 75 the diver is replaced by the Ceset prefab and this object is destroyed.
+            // Below 75 the diver is replaced by the Ceset prefab and this object is destroyed; the
+            // script is turned off so a later fixed step of the same frame makes no second corpse.
             GameObject CesetHolder = (GameObject)Instantiate(Ceset, gameObject.transform.position, gameObject.transform.rotation);
             Destroy(gameObject);
+            enabled = false;
         }
         
         if(Hit == 0)

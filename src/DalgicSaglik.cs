@@ -21,18 +21,20 @@ public class DalgicSaglik : UnityEngine.MonoBehaviour
 	public virtual void FixedUpdate()
 	{
 		int sifir = 0;
-		// Builds a new material every step while below 95.
-		if (Saglik < 95)
+		// Builds the damaged material once, when below 95 and not yet showing that texture.
+		if (Saglik < 95 && InsanMesh.renderer.material.mainTexture != Kaplama90HP)
 		{
 			InsanMesh.renderer.material = new UnityEngine.Material(UnityEngine.Shader.Find("Toon/Basic"));
 			InsanMesh.renderer.material.mainTexture = Kaplama90HP;
 			InsanMesh.renderer.material.color = UnityEngine.Color.white;
 		}
-		// Destroy takes effect at frame end, so the Hit logic below still runs once this step.
+		// Destroy takes effect at frame end, so the Hit logic below still runs once this step;
+		// turning the script off keeps a later fixed step of the same frame from a second corpse.
 		if (Saglik < 75)
 		{
 			UnityEngine.Object.Instantiate(Ceset, transform.position, transform.rotation);
 			UnityEngine.Object.Destroy(gameObject);
+			enabled = false;
 		}
 		if (Hit == 0)
 		{

@@ -31,7 +31,7 @@ public class InsanSaglik : UnityEngine.MonoBehaviour
 	public virtual void FixedUpdate()
 	{
 		int sifir = 0;
-		if (Saglik < 95)
+		if (Saglik < 95 && InsanMesh.renderer.material.mainTexture != Kaplama90HP)
 		{
 			InsanMesh.renderer.material = new UnityEngine.Material(UnityEngine.Shader.Find("Toon/Lighted"));
 			InsanMesh.renderer.material.mainTexture = Kaplama90HP;
@@ -45,6 +45,9 @@ public class InsanSaglik : UnityEngine.MonoBehaviour
 			cesetPozisyon.y = -2.218236f;
 			yeniCeset.transform.localPosition = cesetPozisyon;
 			UnityEngine.Object.Destroy(gameObject);
+			// Off until the deferred destroy, so a later fixed step of this frame makes no second
+			// corpse.
+			enabled = false;
 		}
 		if (Hit == 0)
 		{

@@ -49,7 +49,9 @@ public class PiranhaSaldiri : MonoBehaviour {
 
 
 		// Every branch needs Saldiri to be 0, so a new target is taken only after the current bite
-		// ends and sets Saldiri back to 0.
+		// ends and sets Saldiri back to 0; the counter restarts first, so a bite taken on the very
+		// next step still waits its 26 steps.
+		if (Saldiri == 0) SaldiriSayaci = 0;
 		if (Physics.Raycast(transform.position, fwd, out hit, 0.6f)){
 			//candırıcı balığa saldırı
 			if (hit.collider.gameObject.tag == "KopekBaligi" & Saldiri == 0){

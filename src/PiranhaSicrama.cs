@@ -82,10 +82,10 @@ public class PiranhaSicrama : MonoBehaviour
                     this.GetComponent<PiranhaDenizSiniri>().enabled = false;
                     this.GetComponent<PiranhaHareket>().enabled = false;
                     this.GetComponent<PiranhaSaldiri>().enabled = false;
-                    // Power is zeroed before AddForce, so the force added here is zero; zero power
-                    // is what lets the airborne branch below fire once y passes 1.2.
-                    SicramaGucu = 0;
+                    // The charge is spent on the forward push, then zeroed; zero power is what
+                    // lets the airborne branch below fire once y passes 1.2.
                     rigidbody.AddForce(transform.forward * SicramaGucu * 1);
+                    SicramaGucu = 0;
                 }
             }
         }

@@ -58,8 +58,8 @@ public class Saldirgan01 : MonoBehaviour
         {
 			YonSayaci ++;
 			// YonSayaci is incremented just above and resets to 0 after 300, so the random yaw
-			// pick is never reached.
-			if(YonSayaci == 0)
+			// pick runs on the first step of each cycle, at 1.
+			if(YonSayaci == 1)
 				YDonme = Random.Range(0,2);
 			if(YonSayaci > 0 & YonSayaci < 30)
 				XDonmeAci = Random.Range(-25,26);
@@ -171,20 +171,21 @@ public class Saldirgan01 : MonoBehaviour
             if(SaldiriSayac == 0)
                 SaldiriModu = false;
         
-        // Health exactly 75, 50, 25 or 0 matches no band and leaves the texture unchanged.
-        if(Saglik < 75 & Saglik > 50)
+        // Health exactly 75, 50, 25 or 0 matches no band and leaves the texture unchanged; a band's
+        // material is made once, when its texture is not yet on.
+        if(Saglik < 75 & Saglik > 50 & KalipMesh.renderer.material.mainTexture != Kaplama75HP)
         {
 				KalipMesh.renderer.material = new Material(Shader.Find("Toon/Lighted"));
 	            KalipMesh.renderer.material.mainTexture = Kaplama75HP;
 	            KalipMesh.renderer.material.color = Color.white;
         }
-        if(Saglik < 50 & Saglik > 25)
+        if(Saglik < 50 & Saglik > 25 & KalipMesh.renderer.material.mainTexture != Kaplama50HP)
         {
 				KalipMesh.renderer.material = new Material(Shader.Find("Toon/Lighted"));
 	            KalipMesh.renderer.material.mainTexture = Kaplama50HP;
 	            KalipMesh.renderer.material.color = Color.white;
         }
-        if(Saglik < 25 & Saglik > 0)
+        if(Saglik < 25 & Saglik > 0 & KalipMesh.renderer.material.mainTexture != Kaplama25HP)
         {
 				KalipMesh.renderer.material = new Material(Shader.Find("Toon/Lighted"));
 	            KalipMesh.renderer.material.mainTexture = Kaplama25HP;

@@ -25,9 +25,9 @@ public class YemBalik01 : MonoBehaviour
         RaycastHit hit = new RaycastHit();  
         Debug.DrawRay(transform.position, ray_Forward * 5, Color.red);
         
-        // YonSayaci is incremented at the top of this method and resets after 300, so this is
-        // never 0 and the random direction pick never runs.
-        if(YonSayaci == 0)
+        // YonSayaci is incremented at the top of this method and resets after 300, so the first
+        // step of each cycle sees 1 and picks a random direction.
+        if(YonSayaci == 1)
             YDonme = Random.Range(0,2);
         if(YonSayaci > 0 & YonSayaci < 30)
             XDonmeAci = Random.Range(-25,26);
@@ -96,6 +96,7 @@ public class YemBalik01 : MonoBehaviour
         {
             Instantiate(BalikCeset, transform.position, transform.rotation);
             Destroy(gameObject);
+            enabled = false;
         }
     }
 }

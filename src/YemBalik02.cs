@@ -29,10 +29,10 @@ public class YemBalik02 : UnityEngine.MonoBehaviour
 		UnityEngine.RaycastHit hit;
 		hit = default(UnityEngine.RaycastHit);
 		UnityEngine.Debug.DrawRay(transform.position, forward * 2, UnityEngine.Color.red);
-		if (YonSayaci == 0)
+		if (YonSayaci == 1)
 		{
-			// Never reached in practice, since YonSayaci is incremented before this check; heading
-			// changes come only from the YDonme-- paths.
+			// The first step of each cycle (YonSayaci is incremented before this check) draws a new
+			// heading.
 			YDonme = UnityEngine.Random.Range(0, 2);
 		}
 		if (YonSayaci > 0 && YonSayaci < 30)
@@ -104,6 +104,7 @@ public class YemBalik02 : UnityEngine.MonoBehaviour
 		{
 			UnityEngine.Object.Instantiate(BalikCeset, transform.position, transform.rotation);
 			UnityEngine.Object.Destroy(gameObject);
+			enabled = false;
 		}
 	}
 	public virtual void Main()

@@ -9,7 +9,7 @@ namespace UnityEngine
 {
 	public static class Time
 	{
-		/// <summary>One fixed step a frame.</summary>
+		/// <summary>The fixed step, and the length of a frame.</summary>
 		public static float deltaTime => 0.02f;
 		public static float time { get; internal set; }
 	}

@@ -16,6 +16,7 @@ public abstract class GameTest
 	{
 		Environment.SetEnvironmentVariable("PLAYERPREFS", Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid() + ".txt"));
 		Engine.quitRequested = false;
+		Engine.fixedSteps = 1;
 		UnityEngine.Random.InitState(1);
 		Scenes.Register();
 	}
@@ -48,6 +49,24 @@ public abstract class GameTest
 		Load("test");
 		Do("frames 1");
 		return Find("Piranha");
+	}
+
+	/// <summary>
+	/// Health 90 puts the hurt texture on one material that then stays; health 70 in a frame of two
+	/// fixed steps leaves the body gone and one corpse.
+	/// </summary>
+	protected static void HurtOnceThenOneCorpse(GameObject body, GameObject mesh, Action<int> health, Func<int> corpses)
+	{
+		health(90);
+		Do("frames 1");
+		Material hurt = mesh.GetComponent<Renderer>().material;
+		Assert.Equal("Kaplama90HP", hurt.mainTexture.name);
+		Do("frames 1", "steps 2");
+		Assert.Same(hurt, mesh.GetComponent<Renderer>().material);
+		health(70);
+		Do("frames 1");
+		Assert.False(body);
+		Assert.Equal(1, corpses());
 	}
 
 	protected static BolumOlusturucu Prefabs => Script<BolumOlusturucu>();

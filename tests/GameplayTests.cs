@@ -39,17 +39,20 @@ public class GameplayTests : GameTest
 	{
 		GameObject piranha = Game();
 		Do("frames 125", "click 560 460");
-		float top = float.MinValue;
-		bool airborne = false, splash = false, back = false;
+		float top = float.MinValue, speed = 0;
+		bool airborne = false, splash = false, back = false, pushed = false;
+		Rigidbody body = piranha.GetComponent<Rigidbody>();
 		for (int i = 0; i < 300; i++)
 		{
 			Do("frames 1");
+			pushed |= !piranha.GetComponent<PiranhaHareket>().enabled && !body.useGravity && body.velocity.magnitude > speed + 0.0001f;
+			speed = body.velocity.magnitude;
 			top = System.Math.Max(top, piranha.transform.position.y);
 			airborne |= piranha.GetComponent<Rigidbody>().useGravity;
 			splash |= Engine.SceneObjects().Any(g => g.name == "SuParcacik");
 			back |= top > 4 && piranha.transform.position.y < -2;
 		}
-		Assert.True(airborne && splash && back);
+		Assert.True(airborne && splash && back && pushed);
 		Assert.True(piranha.GetComponent<PiranhaHareket>().enabled);
 		Assert.False(piranha.GetComponent<Rigidbody>().useGravity);
 	}
@@ -242,11 +245,7 @@ public class GameplayTests : GameTest
 		Assert.Equal("Bogulma", swimmer.GetComponent<Animation>().playing);
 		Assert.Equal(-2.218236f, swimmer.transform.position.y, 4);
 		Assert.StartsWith("Ciglik0", swimmer.GetComponent<AudioSource>().lastPlayed.name);
-		Assert.Equal("Kaplama90HP", health.InsanMesh.GetComponent<Renderer>().material.mainTexture.name);
-		health.Saglik = 70;
-		Do("frames 1");
-		Assert.False(swimmer);
-		Assert.Single(GameObject.FindGameObjectsWithTag("InsanCeset"));
+		HurtOnceThenOneCorpse(swimmer.gameObject, health.InsanMesh, h => health.Saglik = h, CountOf<InsanCeset>);
 	}
 
 	[Fact]
@@ -268,17 +267,14 @@ public class GameplayTests : GameTest
 		Do("frames 80");
 		Assert.Equal("Kacis", move.Durum);
 		Assert.True(diver.transform.position.y > y + 0.3f);
-		health.Saglik = 70;
-		Do("frames 1");
-		Assert.False(diver);
-		Assert.Single(GameObject.FindGameObjectsWithTag("DalgicCeset"));
+		HurtOnceThenOneCorpse(diver, health.InsanMesh, h => health.Saglik = h, CountOf<DalgicCeset>);
 	}
 
 	[Fact]
 	public void HarpoonDiverShootsANearDeepPiranha()
 	{
 		GameObject piranha = Game();
-		Near(piranha, Prefabs.Dalgic02, 0, 10, 180);
+		Dalgic02Saglik diver = Near(piranha, Prefabs.Dalgic02, 0, 10, 180).GetComponent<Dalgic02Saglik>();
 		Do("frames 50");
 		Assert.Equal(0, CountOf<Zipkin>());
 		Do("frames 1");
@@ -289,6 +285,7 @@ public class GameplayTests : GameTest
 		Assert.Equal(health - 100, PiranhaDegiskenler.Can, 3);
 		Assert.Equal(piranha.transform, harpoon.transform.parent);
 		Assert.Equal("Untagged", harpoon.tag);
+		HurtOnceThenOneCorpse(diver.gameObject, diver.InsanMesh, h => diver.Saglik = h, CountOf<Dalgic02Ceset>);
 	}
 
 	[Fact]
@@ -321,7 +318,10 @@ public class GameplayTests : GameTest
 		Saldirgan01 hunter = shark.GetComponent<Saldirgan01>();
 		hunter.Saglik = 60;
 		Do("frames 1");
-		Assert.Equal("Kaplama75HP", hunter.KalipMesh.GetComponent<Renderer>().material.mainTexture.name);
+		Material hurt = hunter.KalipMesh.GetComponent<Renderer>().material;
+		Assert.Equal("Kaplama75HP", hurt.mainTexture.name);
+		Do("frames 1");
+		Assert.Same(hurt, hunter.KalipMesh.GetComponent<Renderer>().material);
 		hunter.Saglik = -1;
 		Do("frames 1");
 		Assert.Null(shark.GetComponent<Saldirgan01>());
@@ -356,7 +356,7 @@ public class GameplayTests : GameTest
 		Assert.Equal(180, second.YDonmeAci);
 		first.Saglik = -1;
 		second.Saglik = -1;
-		Do("frames 1");
+		Do("steps 2", "frames 1");
 		Assert.False(first.gameObject);
 		Assert.False(second.gameObject);
 		YemBalik01Ceset corpse = Script<YemBalik01Ceset>();
