@@ -4,7 +4,7 @@ using UnityEngine;
 public class AltYuzgec_Gelistirme : MonoBehaviour
 {
 	/// <summary>
-	/// Price in blood for the next level; overwritten every step from the current level.
+	/// Price in blood for the next level; set from the current level when its boxes are lit.
 	/// </summary>
 	public float Fiyat;
 	public TextMesh Yazi;
@@ -19,7 +19,7 @@ public class AltYuzgec_Gelistirme : MonoBehaviour
 	
 	/// <summary>
 	/// Set after a purchase to block a second purchase from the same click until OnaySuresi passes
-	/// 100 steps.
+	/// 100 frames.
 	/// </summary>
 	public bool OnayDurumu;
 	public int  OnaySuresi;
@@ -37,7 +37,7 @@ public class AltYuzgec_Gelistirme : MonoBehaviour
 			Yazi.text = "Bottom Fin"; 
 	}
 	
-	public virtual void FixedUpdate()
+	public virtual void Update()
 	{
 		bool Onay=true;
 		
@@ -60,9 +60,10 @@ public class AltYuzgec_Gelistirme : MonoBehaviour
 		
 		// Each level block lights boxes 1 to N in red and sets the next level and its price: 1→2
 		// costs 5, 2→3 costs 12, 3→4 costs 19, 4→5 costs 26.
-		if(PiranhaOzellikler.Piranha_AltYuzgec_Seviye == 1)
+		if(PiranhaOzellikler.Piranha_AltYuzgec_Seviye == 1 && SeviyeKutusu01.renderer.material.color != Color.red)
 		{
-		 	// A new material is created every physics step while the level stays the same.
+		 	// Each block runs once a level, while its top box is not yet red, so the materials are
+		 	// made once.
 		 	SeviyeKutusu01.renderer.material = new Material( Shader.Find ("Toon/Basic"));
 		 	SeviyeKutusu01.renderer.material.color = Color.red;	
 			
@@ -70,7 +71,7 @@ public class AltYuzgec_Gelistirme : MonoBehaviour
 			Fiyat=5;
 		}
 		
-		if(PiranhaOzellikler.Piranha_AltYuzgec_Seviye == 2)
+		if(PiranhaOzellikler.Piranha_AltYuzgec_Seviye == 2 && SeviyeKutusu02.renderer.material.color != Color.red)
 		{
 		 	SeviyeKutusu01.renderer.material = new Material( Shader.Find ("Toon/Basic"));
 		 	SeviyeKutusu01.renderer.material.color = Color.red;	
@@ -81,7 +82,7 @@ public class AltYuzgec_Gelistirme : MonoBehaviour
 			Fiyat=12;
 		}
 		
-		if(PiranhaOzellikler.Piranha_AltYuzgec_Seviye == 3)
+		if(PiranhaOzellikler.Piranha_AltYuzgec_Seviye == 3 && SeviyeKutusu03.renderer.material.color != Color.red)
 		{
 		 	SeviyeKutusu01.renderer.material = new Material( Shader.Find ("Toon/Basic"));
 		 	SeviyeKutusu01.renderer.material.color = Color.red;	
@@ -94,7 +95,7 @@ public class AltYuzgec_Gelistirme : MonoBehaviour
 			Fiyat=19;
 		}
 		
-		if(PiranhaOzellikler.Piranha_AltYuzgec_Seviye == 4)
+		if(PiranhaOzellikler.Piranha_AltYuzgec_Seviye == 4 && SeviyeKutusu04.renderer.material.color != Color.red)
 		{
 		 	SeviyeKutusu01.renderer.material = new Material( Shader.Find ("Toon/Basic"));
 		 	SeviyeKutusu01.renderer.material.color = Color.red;	
@@ -109,7 +110,7 @@ public class AltYuzgec_Gelistirme : MonoBehaviour
 			Fiyat=26;
 		}
 		
-		if(PiranhaOzellikler.Piranha_AltYuzgec_Seviye == 5)
+		if(PiranhaOzellikler.Piranha_AltYuzgec_Seviye == 5 && SeviyeKutusu05.renderer.material.color != Color.red)
 		{
 		 	SeviyeKutusu01.renderer.material = new Material( Shader.Find ("Toon/Basic"));
 		 	SeviyeKutusu01.renderer.material.color = Color.red;		

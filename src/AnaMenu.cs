@@ -74,7 +74,7 @@ public class AnaMenu : MonoBehaviour
 			// so a press that is dragged onto the button and released still counts.
 			if (raycastHit.collider.transform.tag == "Oyna_Buton" && Input.GetMouseButtonUp(0))
 			{
-				Application.LoadLevel("test");
+				Application.LoadLevel("YuklemeEkrani");
 			}
 			if (raycastHit.collider.transform.tag == "Yukselt_Buton" && Input.GetMouseButtonUp(0))
 			{
@@ -88,8 +88,8 @@ public class AnaMenu : MonoBehaviour
 			{
 				Application.LoadLevel("Hakkinda");
 			}
-			// Same tag and condition as the check above, so one release requests both scene loads
-			// in the same frame.
+			// Same tag and condition as the Play check above, which asks for the same loading
+			// screen, so both requests in the frame agree.
 			if (raycastHit.collider.transform.tag == "Oyna_Buton" && Input.GetMouseButtonUp(0))
 			{
 				Application.LoadLevel("YuklemeEkrani");

@@ -30,7 +30,7 @@ public class Disler_Gelistirme : MonoBehaviour
 			Yazi.text = "Tooth"; 
 	}
 	
-	public virtual void FixedUpdate()
+	public virtual void Update()
 	{
 		bool Onay=true;
 		
@@ -52,9 +52,10 @@ public class Disler_Gelistirme : MonoBehaviour
 		
 		// Each level block lights boxes 1 to N in red and sets the next level and its price: 1→2
 		// costs 5, 2→3 costs 12, 3→4 costs 19, 4→5 costs 26.
-		if(PiranhaOzellikler.Piranha_Disler_Seviye == 1)
+		if(PiranhaOzellikler.Piranha_Disler_Seviye == 1 && SeviyeKutusu01.renderer.material.color != Color.red)
 		{
-		 	// A new material is created every physics step while the level stays the same.
+		 	// Each block runs once a level, while its top box is not yet red, so the materials are
+		 	// made once.
 		 	SeviyeKutusu01.renderer.material = new Material( Shader.Find ("Toon/Basic"));
 		 	SeviyeKutusu01.renderer.material.color = Color.red;	
 			
@@ -62,7 +63,7 @@ public class Disler_Gelistirme : MonoBehaviour
 			Fiyat=5;
 		}
 		
-		if(PiranhaOzellikler.Piranha_Disler_Seviye == 2)
+		if(PiranhaOzellikler.Piranha_Disler_Seviye == 2 && SeviyeKutusu02.renderer.material.color != Color.red)
 		{
 		 	SeviyeKutusu01.renderer.material = new Material( Shader.Find ("Toon/Basic"));
 		 	SeviyeKutusu01.renderer.material.color = Color.red;	
@@ -73,7 +74,7 @@ public class Disler_Gelistirme : MonoBehaviour
 			Fiyat=12;
 		}
 		
-		if(PiranhaOzellikler.Piranha_Disler_Seviye == 3)
+		if(PiranhaOzellikler.Piranha_Disler_Seviye == 3 && SeviyeKutusu03.renderer.material.color != Color.red)
 		{
 		 	SeviyeKutusu01.renderer.material = new Material( Shader.Find ("Toon/Basic"));
 		 	SeviyeKutusu01.renderer.material.color = Color.red;	
@@ -86,7 +87,7 @@ public class Disler_Gelistirme : MonoBehaviour
 			Fiyat=19;
 		}
 		
-		if(PiranhaOzellikler.Piranha_Disler_Seviye == 4)
+		if(PiranhaOzellikler.Piranha_Disler_Seviye == 4 && SeviyeKutusu04.renderer.material.color != Color.red)
 		{
 		 	SeviyeKutusu01.renderer.material = new Material( Shader.Find ("Toon/Basic"));
 		 	SeviyeKutusu01.renderer.material.color = Color.red;	
@@ -101,7 +102,7 @@ public class Disler_Gelistirme : MonoBehaviour
 			Fiyat=26;
 		}
 		
-		if(PiranhaOzellikler.Piranha_Disler_Seviye == 5)
+		if(PiranhaOzellikler.Piranha_Disler_Seviye == 5 && SeviyeKutusu05.renderer.material.color != Color.red)
 		{
 		 	SeviyeKutusu01.renderer.material = new Material( Shader.Find ("Toon/Basic"));
 		 	SeviyeKutusu01.renderer.material.color = Color.red;		

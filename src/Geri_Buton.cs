@@ -27,7 +27,7 @@ public class Geri_Buton : MonoBehaviour
 		PiranhaOzellikler.Piranha_Govde_Seviye = PlayerPrefs.GetInt("Govde_Seviye");
 	}
 	
-	public virtual void FixedUpdate()
+	public virtual void Update()
 	{
 
 		//---------------------------------------------------------------------|>>>

@@ -32,12 +32,12 @@ public class Govde_Gelistirme : MonoBehaviour {
 			Yazi.text = "Body";
 	}
 	
-	public virtual void FixedUpdate ()
+	public virtual void Update ()
 	{
 		var Dogru = true;
 
-		// The price text updates every step so it reflects the last step's Fiyat, one step behind
-		// a level change.
+		// The price text updates every frame so it reflects the last frame's Fiyat, one frame
+		// behind a level change.
 		if(PiranhaOzellikler.Piranha_Govde_Seviye < 5)
 			FiyatYazi.text = string.Empty + Fiyat + "LT";
 		else{
@@ -58,15 +58,15 @@ public class Govde_Gelistirme : MonoBehaviour {
 
 		// Price follows 5 + 7 * (level - 1): 5, 12, 19, 26, and 33 at level 5 where it is never
 		// charged; below level 1 the field default of 3 stays.
-		if(PiranhaOzellikler.Piranha_Govde_Seviye == 1){
-			// A new material is made each fixed step for every lit box; only level 1 to 5 lights
-			// any box.
+		if(PiranhaOzellikler.Piranha_Govde_Seviye == 1 && SeviyeKutusu01.renderer.material.color != Color.red){
+			// A block makes the lit boxes' materials once, while its top box is not yet red; only
+			// level 1 to 5 lights any box.
 			SeviyeKutusu01.renderer.material = new Material(Shader.Find("Toon/Basic"));
 			SeviyeKutusu01.renderer.material.color = Color.red;
 			SonrakiSeviye = 2;
 			Fiyat = 5f;
 		}
-		if(PiranhaOzellikler.Piranha_Govde_Seviye == 2){
+		if(PiranhaOzellikler.Piranha_Govde_Seviye == 2 && SeviyeKutusu02.renderer.material.color != Color.red){
 			SeviyeKutusu01.renderer.material = new Material(Shader.Find("Toon/Basic"));
 			SeviyeKutusu01.renderer.material.color = Color.red;
 			SeviyeKutusu02.renderer.material = new Material(Shader.Find("Toon/Basic"));
@@ -74,7 +74,7 @@ public class Govde_Gelistirme : MonoBehaviour {
 			SonrakiSeviye = 3;
 			Fiyat = 12f;
 		}
-		if(PiranhaOzellikler.Piranha_Govde_Seviye == 3){
+		if(PiranhaOzellikler.Piranha_Govde_Seviye == 3 && SeviyeKutusu03.renderer.material.color != Color.red){
 			SeviyeKutusu01.renderer.material = new Material(Shader.Find("Toon/Basic"));
 			SeviyeKutusu01.renderer.material.color = Color.red;
 			SeviyeKutusu02.renderer.material = new Material(Shader.Find("Toon/Basic"));
@@ -84,7 +84,7 @@ public class Govde_Gelistirme : MonoBehaviour {
 			SonrakiSeviye = 4;
 			Fiyat = 19f;
 		}
-		if(PiranhaOzellikler.Piranha_Govde_Seviye == 4){
+		if(PiranhaOzellikler.Piranha_Govde_Seviye == 4 && SeviyeKutusu04.renderer.material.color != Color.red){
 			SeviyeKutusu01.renderer.material = new Material(Shader.Find("Toon/Basic"));
 			SeviyeKutusu01.renderer.material.color = Color.red;
 			SeviyeKutusu02.renderer.material = new Material(Shader.Find("Toon/Basic"));
@@ -96,7 +96,7 @@ public class Govde_Gelistirme : MonoBehaviour {
 			SonrakiSeviye = 5;
 			Fiyat = 26f;
 		}
-		if(PiranhaOzellikler.Piranha_Govde_Seviye == 5){
+		if(PiranhaOzellikler.Piranha_Govde_Seviye == 5 && SeviyeKutusu05.renderer.material.color != Color.red){
 			SeviyeKutusu01.renderer.material = new Material(Shader.Find("Toon/Basic"));
 			SeviyeKutusu01.renderer.material.color = Color.red;
 			SeviyeKutusu02.renderer.material = new Material(Shader.Find("Toon/Basic"));
@@ -117,8 +117,8 @@ public class Govde_Gelistirme : MonoBehaviour {
 				// Balance must be strictly greater than the price, so holding exactly 12 at level
 				// 2 does not buy level 3.
 				if(PiranhaDegiskenler.ToplamKan > Fiyat && PiranhaOzellikler.Piranha_Govde_Seviye < 5 && OnayDurumu != true) {
-					// SonrakiSeviye is set by the level blocks above in this same step, so it is
-					// always one above the current level when the level is 1 to 4.
+					// SonrakiSeviye is set by the level blocks above when the level is reached, so
+					// it is always one above the current level when the level is 1 to 4.
 					PiranhaOzellikler.Piranha_Govde_Seviye = SonrakiSeviye;
 					PiranhaDegiskenler.ToplamKan -= Fiyat;
 					OnayDurumu = true;
@@ -138,8 +138,8 @@ public class Govde_Gelistirme : MonoBehaviour {
 		if(OnayDurumu == Dogru){
 			OnaySuresi++;
 
-			// OnayDurumu blocks repeat purchases until the counter passes 100, that is 101 fixed
-			// steps; at the default 0.02 s step that is about two seconds.
+			// OnayDurumu blocks repeat purchases until the counter passes 100, that is 101
+			// frames.
 			if(OnaySuresi > 100)
 				OnayDurumu = false;
 		}

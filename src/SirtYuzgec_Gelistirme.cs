@@ -31,7 +31,7 @@ public class SirtYuzgec_Gelistirme : MonoBehaviour {
 			Yazi.text = "Back Fin";
 	}
 	
-	public virtual void FixedUpdate ()
+	public virtual void Update ()
 	{
 		var Dogru = true;
 
@@ -56,15 +56,15 @@ public class SirtYuzgec_Gelistirme : MonoBehaviour {
 
 		// Price ladder is 5, 12, 19, 26 for levels 1 to 4, rising by 7; level 5 shows 33 but the
 		// level cap stops any charge.
-		if(PiranhaOzellikler.Piranha_SirtYuzgec_Seviye == 1){
-			// These boxes are recolored red each fixed step with a fresh material; lower levels
-			// light fewer boxes.
+		if(PiranhaOzellikler.Piranha_SirtYuzgec_Seviye == 1 && SeviyeKutusu01.renderer.material.color != Color.red){
+			// These boxes are recolored red with a fresh material once, while the top one is not
+			// yet red; lower levels light fewer boxes.
 			SeviyeKutusu01.renderer.material = new Material(Shader.Find("Toon/Basic"));
 			SeviyeKutusu01.renderer.material.color = Color.red;
 			SonrakiSeviye = 2;
 			Fiyat = 5f;
 		}
-		if(PiranhaOzellikler.Piranha_SirtYuzgec_Seviye == 2){
+		if(PiranhaOzellikler.Piranha_SirtYuzgec_Seviye == 2 && SeviyeKutusu02.renderer.material.color != Color.red){
 			SeviyeKutusu01.renderer.material = new Material(Shader.Find("Toon/Basic"));
 			SeviyeKutusu01.renderer.material.color = Color.red;
 			SeviyeKutusu02.renderer.material = new Material(Shader.Find("Toon/Basic"));
@@ -72,7 +72,7 @@ public class SirtYuzgec_Gelistirme : MonoBehaviour {
 			SonrakiSeviye = 3;
 			Fiyat = 12f;
 		}
-		if(PiranhaOzellikler.Piranha_SirtYuzgec_Seviye == 3){
+		if(PiranhaOzellikler.Piranha_SirtYuzgec_Seviye == 3 && SeviyeKutusu03.renderer.material.color != Color.red){
 			SeviyeKutusu01.renderer.material = new Material(Shader.Find("Toon/Basic"));
 			SeviyeKutusu01.renderer.material.color = Color.red;
 			SeviyeKutusu02.renderer.material = new Material(Shader.Find("Toon/Basic"));
@@ -82,7 +82,7 @@ public class SirtYuzgec_Gelistirme : MonoBehaviour {
 			SonrakiSeviye = 4;
 			Fiyat = 19f;
 		}
-		if(PiranhaOzellikler.Piranha_SirtYuzgec_Seviye == 4){
+		if(PiranhaOzellikler.Piranha_SirtYuzgec_Seviye == 4 && SeviyeKutusu04.renderer.material.color != Color.red){
 			SeviyeKutusu01.renderer.material = new Material(Shader.Find("Toon/Basic"));
 			SeviyeKutusu01.renderer.material.color = Color.red;
 			SeviyeKutusu02.renderer.material = new Material(Shader.Find("Toon/Basic"));
@@ -94,7 +94,7 @@ public class SirtYuzgec_Gelistirme : MonoBehaviour {
 			SonrakiSeviye = 5;
 			Fiyat = 26f;
 		}
-		if(PiranhaOzellikler.Piranha_SirtYuzgec_Seviye == 5){
+		if(PiranhaOzellikler.Piranha_SirtYuzgec_Seviye == 5 && SeviyeKutusu05.renderer.material.color != Color.red){
 			SeviyeKutusu01.renderer.material = new Material(Shader.Find("Toon/Basic"));
 			SeviyeKutusu01.renderer.material.color = Color.red;
 			SeviyeKutusu02.renderer.material = new Material(Shader.Find("Toon/Basic"));
@@ -116,8 +116,8 @@ public class SirtYuzgec_Gelistirme : MonoBehaviour {
 				// Needs a balance strictly above the price, a level below 5 and no active block;
 				// otherwise only a log line is written.
 				if(PiranhaDegiskenler.ToplamKan > Fiyat && PiranhaOzellikler.Piranha_SirtYuzgec_Seviye < 5 && OnayDurumu != true) {
-					// SonrakiSeviye comes from the level blocks run earlier in this step; it keeps
-					// its old value when the level is outside 1 to 4.
+					// SonrakiSeviye comes from the level block run when the level was reached; it
+					// keeps its old value when the level is outside 1 to 4.
 					PiranhaOzellikler.Piranha_SirtYuzgec_Seviye = SonrakiSeviye;
 					PiranhaDegiskenler.ToplamKan -= Fiyat;
 					OnayDurumu = true;
@@ -135,8 +135,7 @@ public class SirtYuzgec_Gelistirme : MonoBehaviour {
 		if(OnayDurumu == Dogru){
 			OnaySuresi++;
 			
-			// The block lasts until the counter exceeds 100, so 101 fixed steps, about two seconds
-			// at Unity's default 0.02 s step.
+			// The block lasts until the counter exceeds 100, so 101 frames.
 			if(OnaySuresi > 100)
 				OnayDurumu = false;
 		}

@@ -31,7 +31,7 @@ public class Yuzgec_Gelistirme : MonoBehaviour {
 			Yazi.text = "Fin";
 	}
 	
-	public virtual void FixedUpdate ()
+	public virtual void Update ()
 	{
 		var Dogru = true;
 
@@ -56,13 +56,13 @@ public class Yuzgec_Gelistirme : MonoBehaviour {
 
 		// Prices per current level: 1 -> 5, 2 -> 12, 3 -> 19, 4 -> 26, 5 -> 33 (shown as max,
 		// never charged).
-		if(PiranhaOzellikler.Piranha_Yuzgec_Seviye == 1){
+		if(PiranhaOzellikler.Piranha_Yuzgec_Seviye == 1 && SeviyeKutusu01.renderer.material.color != Color.red){
 			SeviyeKutusu01.renderer.material = new Material(Shader.Find("Toon/Basic"));
 			SeviyeKutusu01.renderer.material.color = Color.red;
 			SonrakiSeviye = 2;
 			Fiyat = 5f;
 		}
-		if(PiranhaOzellikler.Piranha_Yuzgec_Seviye == 2){
+		if(PiranhaOzellikler.Piranha_Yuzgec_Seviye == 2 && SeviyeKutusu02.renderer.material.color != Color.red){
 			SeviyeKutusu01.renderer.material = new Material(Shader.Find("Toon/Basic"));
 			SeviyeKutusu01.renderer.material.color = Color.red;
 			SeviyeKutusu02.renderer.material = new Material(Shader.Find("Toon/Basic"));
@@ -70,7 +70,7 @@ public class Yuzgec_Gelistirme : MonoBehaviour {
 			SonrakiSeviye = 3;
 			Fiyat = 12f;
 		}
-		if(PiranhaOzellikler.Piranha_Yuzgec_Seviye == 3){
+		if(PiranhaOzellikler.Piranha_Yuzgec_Seviye == 3 && SeviyeKutusu03.renderer.material.color != Color.red){
 			SeviyeKutusu01.renderer.material = new Material(Shader.Find("Toon/Basic"));
 			SeviyeKutusu01.renderer.material.color = Color.red;
 			SeviyeKutusu02.renderer.material = new Material(Shader.Find("Toon/Basic"));
@@ -80,7 +80,7 @@ public class Yuzgec_Gelistirme : MonoBehaviour {
 			SonrakiSeviye = 4;
 			Fiyat = 19f;
 		}
-		if(PiranhaOzellikler.Piranha_Yuzgec_Seviye == 4){
+		if(PiranhaOzellikler.Piranha_Yuzgec_Seviye == 4 && SeviyeKutusu04.renderer.material.color != Color.red){
 			SeviyeKutusu01.renderer.material = new Material(Shader.Find("Toon/Basic"));
 			SeviyeKutusu01.renderer.material.color = Color.red;
 			SeviyeKutusu02.renderer.material = new Material(Shader.Find("Toon/Basic"));
@@ -92,7 +92,7 @@ public class Yuzgec_Gelistirme : MonoBehaviour {
 			SonrakiSeviye = 5;
 			Fiyat = 26f;
 		}
-		if(PiranhaOzellikler.Piranha_Yuzgec_Seviye == 5){
+		if(PiranhaOzellikler.Piranha_Yuzgec_Seviye == 5 && SeviyeKutusu05.renderer.material.color != Color.red){
 			SeviyeKutusu01.renderer.material = new Material(Shader.Find("Toon/Basic"));
 			SeviyeKutusu01.renderer.material.color = Color.red;
 			SeviyeKutusu02.renderer.material = new Material(Shader.Find("Toon/Basic"));
@@ -114,7 +114,7 @@ public class Yuzgec_Gelistirme : MonoBehaviour {
 				// Strict comparison: the balance must exceed Fiyat, so an exact match is refused
 				// and logged.
 				if(PiranhaDegiskenler.ToplamKan > Fiyat && PiranhaOzellikler.Piranha_Yuzgec_Seviye < 5 && OnayDurumu != true) {
-					// Uses SonrakiSeviye set by this step's level block, so a level of 3 becomes 4
+					// Uses SonrakiSeviye set by the current level's block, so a level of 3 becomes 4
 					// for a price of 19.
 					PiranhaOzellikler.Piranha_Yuzgec_Seviye = SonrakiSeviye;
 					PiranhaDegiskenler.ToplamKan -= Fiyat;
@@ -133,7 +133,7 @@ public class Yuzgec_Gelistirme : MonoBehaviour {
 		if(OnayDurumu == Dogru){
 			OnaySuresi++;
 			
-			// Blocks further buys for 101 fixed steps after a purchase, counted only while
+			// Blocks further buys for 101 frames after a purchase, counted only while
 			// OnayDurumu is true.
 			if(OnaySuresi > 100)
 				OnayDurumu = false;

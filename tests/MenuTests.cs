@@ -159,7 +159,11 @@ public class MenuTests : GameTest
 		Assert.Equal("100  lt", Text("BalanceText"));
 		Assert.Equal("5LT", Text("TeethPriceText"));
 		Assert.Equal("Tooth", Text("TeethText"));
-		Do("click Teeth", "click BottomFin", "click Fin", "click BackFin", "click Body", "frames 1");
+		Renderer[] boxes = new[] { "Teeth", "BottomFin", "Fin", "BackFin", "Body" }.Select(n => Find(n + "Level1").GetComponent<Renderer>()).ToArray();
+		Material[] lit = boxes.Select(r => r.material).ToArray();
+		Do("frames 1");
+		Assert.Equal(lit, boxes.Select(r => r.material));
+		Do("steps 0", "click Teeth", "click BottomFin", "click Fin", "click BackFin", "click Body", "frames 1");
 		Assert.Equal(new[] { 2, 2, 2, 2, 2 }, new[] { PiranhaOzellikler.Piranha_Disler_Seviye, PiranhaOzellikler.Piranha_AltYuzgec_Seviye,
 			PiranhaOzellikler.Piranha_Yuzgec_Seviye, PiranhaOzellikler.Piranha_SirtYuzgec_Seviye, PiranhaOzellikler.Piranha_Govde_Seviye });
 		Assert.Equal("75  lt", Text("BalanceText"));
