@@ -48,13 +48,13 @@ public class GameplayTests : GameTest
 			pushed |= !piranha.GetComponent<PiranhaHareket>().enabled && !body.useGravity && body.velocity.magnitude > speed + 0.0001f;
 			speed = body.velocity.magnitude;
 			top = System.Math.Max(top, piranha.transform.position.y);
-			airborne |= piranha.GetComponent<Rigidbody>().useGravity;
+			airborne |= body.useGravity;
 			splash |= Engine.SceneObjects().Any(g => g.name == "SuParcacik");
 			back |= top > 4 && piranha.transform.position.y < -2;
 		}
 		Assert.True(airborne && splash && back && pushed);
 		Assert.True(piranha.GetComponent<PiranhaHareket>().enabled);
-		Assert.False(piranha.GetComponent<Rigidbody>().useGravity);
+		Assert.False(body.useGravity);
 	}
 
 	[Fact]
