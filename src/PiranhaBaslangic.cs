@@ -16,23 +16,21 @@ public class PiranhaBaslangic : MonoBehaviour
 	{
 		// For the first 120 physics steps (about 2.4 s at 50 per second), forces the target to
 		// local y = -13 and z = -139.4106, overriding any other movement.
-		if ((Sayac < 120))
+		if (Sayac < 120)
 		{
-			(Sayac)++;
-			int yeniY = -13;
-			Vector3 konumY = ((Component)HareketObjesi).transform.localPosition;
-			konumY.y = yeniY;
-			((Component)HareketObjesi).transform.localPosition = konumY;
-			float yeniZ = -139.4106f;
-			Vector3 konumZ = ((Component)HareketObjesi).transform.localPosition;
-			konumZ.z = yeniZ;
-			((Component)HareketObjesi).transform.localPosition = konumZ;
+			Sayac++;
+			Vector3 konumY = HareketObjesi.transform.localPosition;
+			konumY.y = -13;
+			HareketObjesi.transform.localPosition = konumY;
+			Vector3 konumZ = HareketObjesi.transform.localPosition;
+			konumZ.z = -139.4106f;
+			HareketObjesi.transform.localPosition = konumZ;
 		}
 		// The check comes after the use above, so a missing HareketObjesi fails there first while
 		// Sayac < 120.
-		if ((HareketObjesi == null))
+		if (HareketObjesi == null)
 		{
-			Object.Destroy((Object)(((Component)this).GetComponent(typeof(PiranhaBaslangic)) as PiranhaBaslangic));
+			Object.Destroy(GetComponent(typeof(PiranhaBaslangic)));
 		}
 	}
 	

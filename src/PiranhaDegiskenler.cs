@@ -79,38 +79,38 @@ public class PiranhaDegiskenler : MonoBehaviour
 	{
 		// Drain applies only while not attacking (Saldiri == 0) and only inside open bands of Kan.
 		// At exactly 3, 6, 9 or 12, below 3 and above 12, nothing is drained.
-		if (((((Component)this).GetComponent(typeof(PiranhaSaldiri)) as PiranhaSaldiri).Saldiri == 0) && (Kan > 3) && (Kan < 6))
+		if (GetComponent<PiranhaSaldiri>().Saldiri == 0 && Kan > 3 && Kan < 6)
 		{
 			// A heavier piranha drains slower: at Piranha_Buyukluk 2, 0.4 becomes 0.2 per step.
 			// Piranha_Buyukluk must not be zero.
-			Can -= (0.4f / PiranhaOzellikler.Piranha_Buyukluk);
+			Can -= 0.4f / PiranhaOzellikler.Piranha_Buyukluk;
 		}
-		if (((((Component)this).GetComponent(typeof(PiranhaSaldiri)) as PiranhaSaldiri).Saldiri == 0) && (Kan > 6) && (Kan < 9))
+		if (GetComponent<PiranhaSaldiri>().Saldiri == 0 && Kan > 6 && Kan < 9)
 		{
-			Can -= (0.5f / PiranhaOzellikler.Piranha_Buyukluk);
+			Can -= 0.5f / PiranhaOzellikler.Piranha_Buyukluk;
 		}
-		if (((((Component)this).GetComponent(typeof(PiranhaSaldiri)) as PiranhaSaldiri).Saldiri == 0) && (Kan > 9) && (Kan < 12))
+		if (GetComponent<PiranhaSaldiri>().Saldiri == 0 && Kan > 9 && Kan < 12)
 		{
-			Can -= (0.6f / PiranhaOzellikler.Piranha_Buyukluk);
+			Can -= 0.6f / PiranhaOzellikler.Piranha_Buyukluk;
 		}
 		// Death: strips control, attack, bounds, jumping, stats, animation and sound, and lets the
 		// body fall under gravity. This repeats every step while Can < 0.
-		if ((Can < 0))
+		if (Can < 0)
 		{
-			Object.Destroy((Object)(((Component)this).GetComponent(typeof(PiranhaHareket)) as PiranhaHareket));
-			((Behaviour)((Component)this).GetComponent(typeof(PiranhaSaldiri))).enabled = false;
-			Object.Destroy((Object)(((Component)this).GetComponent(typeof(PiranhaDenizSiniri)) as PiranhaDenizSiniri));
-			Object.Destroy((Object)(((Component)this).GetComponent(typeof(PiranhaSicrama)) as PiranhaSicrama));
-			Object.Destroy((Object)(((Component)this).GetComponent(typeof(PiranhaOzellikler)) as PiranhaOzellikler));
-			Object.Destroy((Object)(((Component)this).GetComponent(typeof(Animation)) as Animation));
-			Object.Destroy((Object)(((Component)this).GetComponent(typeof(AudioSource)) as AudioSource));
-			((Component)this).rigidbody.useGravity = true;
-			((Component)this).rigidbody.constraints = RigidbodyConstraints.None;
-			((Component)this).transform.Rotate(1, 1, 1);
-			((Behaviour)((Component)Kamera).GetComponent(typeof(SmoothFollow))).enabled = false;
+			Object.Destroy(GetComponent(typeof(PiranhaHareket)));
+			GetComponent<PiranhaSaldiri>().enabled = false;
+			Object.Destroy(GetComponent(typeof(PiranhaDenizSiniri)));
+			Object.Destroy(GetComponent(typeof(PiranhaSicrama)));
+			Object.Destroy(GetComponent(typeof(PiranhaOzellikler)));
+			Object.Destroy(GetComponent(typeof(Animation)));
+			Object.Destroy(GetComponent(typeof(AudioSource)));
+			rigidbody.useGravity = true;
+			rigidbody.constraints = RigidbodyConstraints.None;
+			transform.Rotate(1, 1, 1);
+			Kamera.GetComponent<SmoothFollow>().enabled = false;
 		}
 		// Caps Can at 100, which keeps the health bar at its 180-unit width.
-		if ((Can > 100f))
+		if (Can > 100f)
 		{
 			Can = 100f;
 		}
@@ -120,13 +120,13 @@ public class PiranhaDegiskenler : MonoBehaviour
 	{
 		// The timer stops once Can drops to 0.1 or below, so the game-over panel shows the
 		// survival time.
-		if ((Can > 0.1f))
+		if (Can > 0.1f)
 		{
 			time += Time.deltaTime;
 			// Example: time = 125.37 gives 2 min, 5 s, fraction 37.
-			minutes = ((int)(time / 60));
-			seconds = ((int)(time % 60));
-			fraction = ((int)((time * 100) % 100));
+			minutes = (int)(time / 60);
+			seconds = (int)(time % 60);
+			fraction = (int)(time * 100 % 100);
 		}
 		if (Input.GetButton("Jump"))
 		{
@@ -140,36 +140,36 @@ public class PiranhaDegiskenler : MonoBehaviour
 	/// </summary>
 	public virtual void OnGUI()
 	{
-		scale.x = (Screen.width / originalWidth);
-		scale.y = (Screen.height / originalHeight);
+		scale.x = Screen.width / originalWidth;
+		scale.y = Screen.height / originalHeight;
 		scale.z = 1;
 		Matrix4x4 eskiMatris = GUI.matrix;
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, scale);
 		GUIStyle stil = GUI.skin.GetStyle("Label");
 		stil.alignment = TextAnchor.MiddleCenter;
-		if ((Can > 0))
+		if (Can > 0)
 		{
 			GUI.DrawTexture(new Rect(120, 20.5f, 180, 23.5f), CanBari_Kirmizi);
 			// The green bar is 1.8 units per health point: Can 100 fills the 180-unit red bar.
-			GUI.DrawTexture(new Rect(120, 20.5f, (Can * 1.8f), 23.5f), CanBari_Yesil);
+			GUI.DrawTexture(new Rect(120, 20.5f, Can * 1.8f, 23.5f), CanBari_Yesil);
 			GUI.DrawTexture(new Rect(10, 10, 300, 120), CanBari_Arkaplan);
 			GUI.skin.font = Kan_Yazi;
 			GUI.color = Kan_Rengi;
-			GUI.Label(new Rect(-195, -200, 500, 500), (((string.Empty + Kan.ToString("0.0")) + "lt")), stil);
+			GUI.Label(new Rect(-195, -200, 500, 500), string.Empty + Kan.ToString("0.0") + "lt", stil);
 			GUI.color = Kilo_Rengi;
-			GUI.Label(new Rect(-185, -165, 500, 500), (((string.Empty + PiranhaOzellikler.Piranha_Buyukluk.ToString("0.0")) + "kg")), stil);
+			GUI.Label(new Rect(-185, -165, 500, 500), string.Empty + PiranhaOzellikler.Piranha_Buyukluk.ToString("0.0") + "kg", stil);
 			GUI.skin.font = Sure_Yazi;
 			GUI.color = Color.black;
 			GUI.Label(new Rect(-35, -182, 500, 500), string.Format("{0:0} Dk  {1:00} Sn", minutes, seconds), stil);
 		}
 		// OnGUI runs several times per frame, so BittiSayac counts GUI passes, not frames. Setting
 		// Can to -0.1 keeps it below 0 but stops the bar branch and repeated big negatives.
-		if ((Can < 0))
+		if (Can < 0)
 		{
-			(BittiSayac)++;
+			BittiSayac++;
 			Can = -0.1f;
 			// The panel appears only after 100 passes, giving the body time to fall.
-			if ((BittiSayac > 100))
+			if (BittiSayac > 100)
 			{
 				GUI.color = Color.white;
 				GUI.DrawTexture(new Rect(110, -15, 575, 500), Oyun_Bitti_Tabela);
@@ -178,18 +178,18 @@ public class PiranhaDegiskenler : MonoBehaviour
 					// Both buttons add this run's blood to the total before saving it as an int,
 					// so the fractional part is dropped in the saved value.
 					ToplamKan += Kan;
-					PlayerPrefs.SetInt("Toplam_Kan", ((int)ToplamKan));
+					PlayerPrefs.SetInt("Toplam_Kan", (int)ToplamKan);
 					Application.LoadLevel("AnaMenu");
 				}
 				if (GUI.Button(new Rect(417, 375, 162, 57), string.Empty, Oyun_Bitti_Buton02))
 				{
 					ToplamKan += Kan;
-					PlayerPrefs.SetInt("Toplam_Kan", ((int)ToplamKan));
+					PlayerPrefs.SetInt("Toplam_Kan", (int)ToplamKan);
 					Application.LoadLevel("Gelistirme");
 				}
 				// Dil_Ayari 0 shows English and 1 shows Turkish; any other value shows buttons
 				// with no labels.
-				if ((PlayerPrefs.GetInt("Dil_Ayari") == 0))
+				if (PlayerPrefs.GetInt("Dil_Ayari") == 0)
 				{
 					GUI.skin.font = Buton_Yazi;
 					GUI.color = Color.white;
@@ -204,10 +204,10 @@ public class PiranhaDegiskenler : MonoBehaviour
 					GUI.Label(new Rect(135, 25, 500, 500), "BLOOD", stil);
 					GUI.skin.font = Bilgi_Yazi;
 					GUI.color = Color.white;
-					GUI.Label(new Rect(135, -45, 500, 500), (((((string.Empty + minutes) + " Min   ") + seconds) + " Sec")), (stil));
-					GUI.Label(new Rect(135, 65, 500, 500), (((string.Empty + Kan.ToString("0.0")) + " lt")), stil);
+					GUI.Label(new Rect(135, -45, 500, 500), string.Empty + minutes + " Min   " + seconds + " Sec", stil);
+					GUI.Label(new Rect(135, 65, 500, 500), string.Empty + Kan.ToString("0.0") + " lt", stil);
 				}
-				if ((PlayerPrefs.GetInt("Dil_Ayari") == 1))
+				if (PlayerPrefs.GetInt("Dil_Ayari") == 1)
 				{
 					GUI.skin.font = Buton_Yazi;
 					GUI.color = Color.white;
@@ -222,8 +222,8 @@ public class PiranhaDegiskenler : MonoBehaviour
 					GUI.Label(new Rect(135, 25, 500, 500), "KAN", stil);
 					GUI.skin.font = Bilgi_Yazi;
 					GUI.color = Color.white;
-					GUI.Label(new Rect(135, -45, 500, 500), (((((string.Empty + minutes) + " Dk   ") + seconds) + " Sn")), (stil));
-					GUI.Label(new Rect(135, 65, 500, 500), (((string.Empty + Kan.ToString("0.0")) + " lt")), stil);
+					GUI.Label(new Rect(135, -45, 500, 500), string.Empty + minutes + " Dk   " + seconds + " Sn", stil);
+					GUI.Label(new Rect(135, 65, 500, 500), string.Empty + Kan.ToString("0.0") + " lt", stil);
 				}
 			}
 		}
@@ -233,10 +233,10 @@ public class PiranhaDegiskenler : MonoBehaviour
 	public virtual void OnCollisionEnter(Collision hit)
 	{
 		// Each hit by a boat propeller costs 25 health and spawns a blood particle at the piranha.
-		if ((hit.gameObject.tag == "Tekne02MotorPervane"))
+		if (hit.gameObject.tag == "Tekne02MotorPervane")
 		{
 			Can -= 25;
-			Object.Instantiate((Object)KanParcacik, ((Component)this).transform.position, Quaternion.identity);
+			Object.Instantiate(KanParcacik, transform.position, Quaternion.identity);
 		}
 	}
 	
