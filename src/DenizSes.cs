@@ -19,7 +19,7 @@ public class DenizSes : MonoBehaviour
 	/// </summary>
 	public virtual void FixedUpdate()
 	{
-		if ((((Component)Piranha).transform.position.y < -15.0f))
+		if (Piranha.transform.position.y < -15.0f)
 		{
 			DenizSes02.mute = false;
 			DenizSes01.mute = true;

@@ -10,9 +10,9 @@ public class ObjeYokEdiciPozisyon : MonoBehaviour
 	public virtual void Update()
 	{
 		// Removes this object once it sinks below y = -150, so fallen objects do not pile up.
-		if ((((Component)this).transform.position.y < -150))
+		if (transform.position.y < -150)
 		{
-			Object.Destroy((Object)(((Component)this).gameObject));
+			Object.Destroy(gameObject);
 		}
 	}
 	

@@ -12,12 +12,12 @@ public class ObjeYokEdiciZaman : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		(Sayac)++;
+		Sayac++;
 		// Counts frames, not seconds, so the lifetime depends on frame rate: at 60 fps, 2000
 		// frames is about 33 s.
-		if ((Sayac > 2000))
+		if (Sayac > 2000)
 		{
-			Object.Destroy((Object)(((Component)this).gameObject));
+			Object.Destroy(gameObject);
 		}
 	}
 	

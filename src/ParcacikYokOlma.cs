@@ -15,7 +15,7 @@ public class ParcacikYokOlma : MonoBehaviour
 	public virtual IEnumerator YokOl()
 	{
 		yield return new WaitForSeconds(4);
-		Object.Destroy((Object)(((Component)this).gameObject));
+		Object.Destroy(gameObject);
 	}
 	
 	public ParcacikYokOlma()

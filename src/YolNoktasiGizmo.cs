@@ -7,11 +7,10 @@ public class YolNoktasiGizmo : MonoBehaviour
 	{
 		// GetComponentsInChildren includes this object's own Transform, so the parent also gets a
 		// sphere.
-		Component[] noktalar = ((Component)this).gameObject.GetComponentsInChildren(typeof(Transform));
-		int indeks = 0;
-		for (int uzunluk = ((System.Array)noktalar).Length; indeks < uzunluk; indeks++)
+		Component[] noktalar = gameObject.GetComponentsInChildren(typeof(Transform));
+		for (int indeks = 0; indeks < noktalar.Length; indeks++)
 		{
-			Gizmos.DrawSphere(((Transform)(object)noktalar[indeks]).position, 5.0f);
+			Gizmos.DrawSphere(((Transform)noktalar[indeks]).position, 5.0f);
 		}
 	}
 	
