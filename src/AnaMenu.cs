@@ -60,11 +60,7 @@ public class AnaMenu : MonoBehaviour
 		// so it changes only when that key is written.
 		this.Kan_Yazi.text = string.Empty + PlayerPrefs.GetInt("Toplam_Kan") + " lt";
 		this.Kan_Yazi1.text = string.Empty + PlayerPrefs.GetInt("Toplam_Kan") + " lt";
-		Vector3 mousePosition = Input.mousePosition;
-		float x = mousePosition.x;
-		mousePosition = Input.mousePosition;
-		float y = mousePosition.y;
-		Ray ray = Camera.main.ScreenPointToRay(new Vector3(x, y, 0f));
+		Ray ray = Camera.main.ScreenPointToRay(new Vector3(Input.mousePosition.x, Input.mousePosition.y, 0f));
 		RaycastHit raycastHit = default(RaycastHit);
 		// Only colliders within 500 units along the ray count; a button farther from the camera
 		// cannot be clicked.

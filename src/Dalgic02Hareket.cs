@@ -33,7 +33,6 @@ public class Dalgic02Hareket : MonoBehaviour
         Debug.DrawRay(transform.position, ray_Forward * 10, Color.red);
         
         Quaternion rotation = Quaternion.LookRotation(Pirana.transform.position - transform.position); 
-        GameObject BitkiEtiketleri;
         Vector3 vector = transform.localPosition;
         vector.x = 0;
         transform.localPosition = vector;
@@ -55,7 +54,7 @@ public class Dalgic02Hareket : MonoBehaviour
             // Exactly one harpoon per 150-step cycle, fired on step 51; the fire animation runs
             // from 52 to 110.
             if(SaldiriSayaci == 51)
-                BitkiEtiketleri = (GameObject)Instantiate(Zipkin, SaldiriOlusumBolgesi.transform.position, SaldiriOlusumBolgesi.transform.rotation);
+                Instantiate(Zipkin, SaldiriOlusumBolgesi.transform.position, SaldiriOlusumBolgesi.transform.rotation);
             if(SaldiriSayaci > 51)
                 animation.CrossFade ("Ates");
             if(SaldiriSayaci > 110)

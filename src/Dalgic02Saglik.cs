@@ -17,7 +17,6 @@ public class Dalgic02Saglik : MonoBehaviour
     }
     void FixedUpdate ()
     {
-        int Index = 0;
         // The damaged material is made once, when the texture is not yet the damaged one.
         if(Saglik < 95 && InsanMesh.renderer.material.mainTexture != Kaplama90HP)
         {
@@ -30,14 +29,14 @@ public class Dalgic02Saglik : MonoBehaviour
         {
             // Below 75 the diver is replaced by the Ceset prefab and this object is destroyed; the
             // script is turned off so a later fixed step of the same frame makes no second corpse.
-            GameObject CesetHolder = (GameObject)Instantiate(Ceset, gameObject.transform.position, gameObject.transform.rotation);
+            Instantiate(Ceset, gameObject.transform.position, gameObject.transform.rotation);
             Destroy(gameObject);
             enabled = false;
         }
         
         if(Hit == 0)
         {
-            HitSayac = Index;
+            HitSayac = 0;
             this.GetComponent<Dalgic02Hareket>().enabled = true;
         }
         // Hit == 1 stuns the diver: movement off and the "Bogulma" animation for 75 steps, then

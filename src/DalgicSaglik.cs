@@ -20,7 +20,6 @@ public class DalgicSaglik : UnityEngine.MonoBehaviour
 	}
 	public virtual void FixedUpdate()
 	{
-		int sifir = 0;
 		// Builds the damaged material once, when below 95 and not yet showing that texture.
 		if (Saglik < 95 && InsanMesh.renderer.material.mainTexture != Kaplama90HP)
 		{
@@ -38,7 +37,7 @@ public class DalgicSaglik : UnityEngine.MonoBehaviour
 		}
 		if (Hit == 0)
 		{
-			HitSayac = sifir;
+			HitSayac = 0;
 			GetComponent<DalgicHareket>().enabled = true;
 		}
 		if (Hit == 1)

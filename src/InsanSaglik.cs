@@ -30,7 +30,6 @@ public class InsanSaglik : UnityEngine.MonoBehaviour
 	}
 	public virtual void FixedUpdate()
 	{
-		int sifir = 0;
 		if (Saglik < 95 && InsanMesh.renderer.material.mainTexture != Kaplama90HP)
 		{
 			InsanMesh.renderer.material = new UnityEngine.Material(UnityEngine.Shader.Find("Toon/Lighted"));
@@ -51,7 +50,7 @@ public class InsanSaglik : UnityEngine.MonoBehaviour
 		}
 		if (Hit == 0)
 		{
-			HitSayac = sifir;
+			HitSayac = 0;
 			GetComponent<InsanHareket>().enabled = true;
 		}
 		if (Hit == 1)

@@ -66,8 +66,8 @@ public class LoadingScreen : MonoBehaviour
 	{
 		// Non-uniform scale: on a 1600x960 screen both factors are 2, but on 1280x720 x is 1.6 and
 		// y is 1.5, so the layout stretches rather than letterboxing.
-		this.scale.x = ((float)Screen.width / this.originalWidth);
-		this.scale.y = ((float)Screen.height / this.originalHeight);
+		this.scale.x = Screen.width / this.originalWidth;
+		this.scale.y = Screen.height / this.originalHeight;
 		this.scale.z = 1f;
 		// The previous GUI.matrix is kept so it can be restored at the end; other OnGUI code would
 		// otherwise draw with this scale.
@@ -77,13 +77,11 @@ public class LoadingScreen : MonoBehaviour
 		// same skin is centred as well.
 		GUIStyle style = GUI.skin.GetStyle("Label");
 		style.alignment = TextAnchor.MiddleCenter;
-		int num = this.RastgeleBilgi;
-		int num2 = num;
 		// Each branch draws its own picture and text; the label offsets differ per tip to fit the
 		// line lengths, so change them together with the strings.
-		if (num2 == 0)
+		if (this.RastgeleBilgi == 0)
 		{
-			GUI.DrawTexture(new Rect(0f, 0f, 800f, 480f), this.YuklemeEkrani01);
+			GUI.DrawTexture(new Rect(0f, 0f, this.originalWidth, this.originalHeight), this.YuklemeEkrani01);
 			// Dil_Ayari 1 selects Turkish and 0 English; any other value draws only the picture
 			// with no text.
 			if (PlayerPrefs.GetInt("Dil_Ayari") == 1)
@@ -107,9 +105,9 @@ public class LoadingScreen : MonoBehaviour
 				GUI.Label(new Rect(60f, 15f, 700f, 700f), "You can hunt down people on the beach waiting...", style);
 			}
 		}
-		else if (num2 == 1)
+		else if (this.RastgeleBilgi == 1)
 		{
-			GUI.DrawTexture(new Rect(0f, 0f, 800f, 480f), this.YuklemeEkrani02);
+			GUI.DrawTexture(new Rect(0f, 0f, this.originalWidth, this.originalHeight), this.YuklemeEkrani02);
 			if (PlayerPrefs.GetInt("Dil_Ayari") == 1)
 			{
 				GUI.skin.font = this.Bilgi_Font;
@@ -127,9 +125,9 @@ public class LoadingScreen : MonoBehaviour
 				GUI.Label(new Rect(60f, 55f, 700f, 700f), "Divers hunt is risky but gives you a\u2002good blood...", style);
 			}
 		}
-		else if (num2 == 2)
+		else if (this.RastgeleBilgi == 2)
 		{
-			GUI.DrawTexture(new Rect(0f, 0f, 800f, 480f), this.YuklemeEkrani03);
+			GUI.DrawTexture(new Rect(0f, 0f, this.originalWidth, this.originalHeight), this.YuklemeEkrani03);
 			if (PlayerPrefs.GetInt("Dil_Ayari") == 1)
 			{
 				GUI.skin.font = this.Bilgi_Font;
@@ -147,9 +145,9 @@ public class LoadingScreen : MonoBehaviour
 				GUI.Label(new Rect(60f, 15f, 700f, 700f), "To attack the fish does not give you good\u2002profit, but it keeps you alive.", style);
 			}
 		}
-		else if (num2 == 3)
+		else if (this.RastgeleBilgi == 3)
 		{
-			GUI.DrawTexture(new Rect(0f, 0f, 800f, 480f), this.YuklemeEkrani04);
+			GUI.DrawTexture(new Rect(0f, 0f, this.originalWidth, this.originalHeight), this.YuklemeEkrani04);
 			if (PlayerPrefs.GetInt("Dil_Ayari") == 1)
 			{
 				GUI.skin.font = this.Bilgi_Font;
@@ -167,9 +165,9 @@ public class LoadingScreen : MonoBehaviour
 				GUI.Label(new Rect(60f, 15f, 700f, 700f), "Hunting can afford to fear the sea level,\u2002you have to run away from him...", style);
 			}
 		}
-		else if (num2 == 4)
+		else if (this.RastgeleBilgi == 4)
 		{
-			GUI.DrawTexture(new Rect(0f, 0f, 800f, 480f), this.YuklemeEkrani05);
+			GUI.DrawTexture(new Rect(0f, 0f, this.originalWidth, this.originalHeight), this.YuklemeEkrani05);
 			if (PlayerPrefs.GetInt("Dil_Ayari") == 1)
 			{
 				GUI.skin.font = this.Bilgi_Font;
@@ -187,9 +185,9 @@ public class LoadingScreen : MonoBehaviour
 				GUI.Label(new Rect(60f, 15f, 700f, 700f), "Attacked the boat could sink\u2002you give blood you very well...", style);
 			}
 		}
-		else if (num2 == 5)
+		else if (this.RastgeleBilgi == 5)
 		{
-			GUI.DrawTexture(new Rect(0f, 0f, 800f, 480f), this.YuklemeEkrani06);
+			GUI.DrawTexture(new Rect(0f, 0f, this.originalWidth, this.originalHeight), this.YuklemeEkrani06);
 			if (PlayerPrefs.GetInt("Dil_Ayari") == 1)
 			{
 				GUI.skin.font = this.Bilgi_Font;
@@ -207,9 +205,9 @@ public class LoadingScreen : MonoBehaviour
 				GUI.Label(new Rect(60f, 15f, 700f, 700f), "Fish spear critical damage data on the\u2002environment can be used as shields,be fast!", style);
 			}
 		}
-		else if (num2 == 6)
+		else if (this.RastgeleBilgi == 6)
 		{
-			GUI.DrawTexture(new Rect(0f, 0f, 800f, 480f), this.YuklemeEkrani07);
+			GUI.DrawTexture(new Rect(0f, 0f, this.originalWidth, this.originalHeight), this.YuklemeEkrani07);
 			if (PlayerPrefs.GetInt("Dil_Ayari") == 1)
 			{
 				GUI.skin.font = this.Bilgi_Font;
@@ -227,9 +225,9 @@ public class LoadingScreen : MonoBehaviour
 				GUI.Label(new Rect(60f, 15f, 700f, 700f), "It is ery fast pay attention to the sink\u2002can prop!", style);
 			}
 		}
-		else if (num2 == 7)
+		else if (this.RastgeleBilgi == 7)
 		{
-			GUI.DrawTexture(new Rect(0f, 0f, 800f, 480f), this.YuklemeEkrani08);
+			GUI.DrawTexture(new Rect(0f, 0f, this.originalWidth, this.originalHeight), this.YuklemeEkrani08);
 			if (PlayerPrefs.GetInt("Dil_Ayari") == 1)
 			{
 				GUI.skin.font = this.Bilgi_Font;

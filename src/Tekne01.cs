@@ -27,8 +27,7 @@ public class Tekne01 : UnityEngine.MonoBehaviour
 		OlusacakInsanTipi = UnityEngine.Random.Range(0, 4);
 		if (OlusacakInsanTipi == 0)
 		{
-			UnityEngine.GameObject yeniInsan01 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(InsanTipi01, InsanOlusmaPozisyonu.transform.position, InsanOlusmaPozisyonu.transform.rotation);
-			BulunacakInsan01 = yeniInsan01;
+			BulunacakInsan01 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(InsanTipi01, InsanOlusmaPozisyonu.transform.position, InsanOlusmaPozisyonu.transform.rotation);
 			// Movement and health are off and the body is kinematic, so the passenger rides the
 			// boat as its child without physics.
 			BulunacakInsan01.GetComponent<InsanHareket>().enabled = false;
@@ -39,8 +38,7 @@ public class Tekne01 : UnityEngine.MonoBehaviour
 		}
 		if (OlusacakInsanTipi == 1)
 		{
-			UnityEngine.GameObject yeniInsan02 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(InsanTipi02, InsanOlusmaPozisyonu.transform.position, InsanOlusmaPozisyonu.transform.rotation);
-			BulunacakInsan01 = yeniInsan02;
+			BulunacakInsan01 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(InsanTipi02, InsanOlusmaPozisyonu.transform.position, InsanOlusmaPozisyonu.transform.rotation);
 			BulunacakInsan01.GetComponent<InsanHareket>().enabled = false;
 			BulunacakInsan01.GetComponent<InsanSaglik>().enabled = false;
 			BulunacakInsan01.GetComponent<UnityEngine.Rigidbody>().isKinematic = true;
@@ -49,8 +47,7 @@ public class Tekne01 : UnityEngine.MonoBehaviour
 		}
 		if (OlusacakInsanTipi == 2)
 		{
-			UnityEngine.GameObject yeniInsan03 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(InsanTipi03, InsanOlusmaPozisyonu.transform.position, InsanOlusmaPozisyonu.transform.rotation);
-			BulunacakInsan01 = yeniInsan03;
+			BulunacakInsan01 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(InsanTipi03, InsanOlusmaPozisyonu.transform.position, InsanOlusmaPozisyonu.transform.rotation);
 			BulunacakInsan01.GetComponent<InsanHareket>().enabled = false;
 			BulunacakInsan01.GetComponent<InsanSaglik>().enabled = false;
 			BulunacakInsan01.GetComponent<UnityEngine.Rigidbody>().isKinematic = true;
@@ -59,8 +56,7 @@ public class Tekne01 : UnityEngine.MonoBehaviour
 		}
 		if (OlusacakInsanTipi == 3)
 		{
-			UnityEngine.GameObject yeniInsan04 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(InsanTipi04, InsanOlusmaPozisyonu.transform.position, InsanOlusmaPozisyonu.transform.rotation);
-			BulunacakInsan01 = yeniInsan04;
+			BulunacakInsan01 = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(InsanTipi04, InsanOlusmaPozisyonu.transform.position, InsanOlusmaPozisyonu.transform.rotation);
 			BulunacakInsan01.GetComponent<InsanHareket>().enabled = false;
 			BulunacakInsan01.GetComponent<InsanSaglik>().enabled = false;
 			BulunacakInsan01.GetComponent<UnityEngine.Rigidbody>().isKinematic = true;

@@ -34,9 +34,8 @@ public class YemBalik01 : MonoBehaviour
         if(YonSayaci > 300)
             YonSayaci = 0;
         
-        float Index = 0;
         Vector3 vector = transform.position;
-        vector.x = Index;
+        vector.x = 0;
         transform.position = vector;
         
         transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.Euler(XDonmeAci,YDonmeAci,0), 0.1f);

@@ -18,9 +18,8 @@ public class Zipkin : MonoBehaviour
     }
     void FixedUpdate ()
     {
-        float Index = 0;
         Vector3 vector = transform.position;
-        vector.x = Index;
+        vector.x = 0;
         transform.position = vector;
         transform.Translate(Vector3.forward * Hiz);
         if(Dondurme == 1)
