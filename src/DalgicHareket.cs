@@ -33,7 +33,6 @@ public class DalgicHareket : UnityEngine.MonoBehaviour
 		donus.z = 0;
 		transform.localRotation = donus;
 		forward = transform.TransformDirection(UnityEngine.Vector3.forward);
-		hit = default(UnityEngine.RaycastHit);
 		UnityEngine.Debug.DrawRay(transform.position, forward * 10, UnityEngine.Color.red);
 		// Yaw eases toward DonmeYonu, 0 or 180 depending on Yon.
 		transform.rotation = UnityEngine.Quaternion.Slerp(transform.rotation, UnityEngine.Quaternion.Euler(0, DonmeYonu, 0), 0.3f);
@@ -80,27 +79,27 @@ public class DalgicHareket : UnityEngine.MonoBehaviour
 		// Below y -2.1 the fleeing diver is pushed up at 6 units/s; at or above it every axis is
 		// frozen so it floats in place.
 		if (Durum == "Kacis")
-		if (!(transform.position.y >= -2.1f))
+		if (transform.position.y < -2.1f)
 		{
 			animation.CrossFade("Dalgic_Yuzme01");
 			rigidbody.velocity = transform.up * 6;
-			rigidbody.constraints = UnityEngine.RigidbodyConstraints.FreezePositionX | (UnityEngine.RigidbodyConstraints.FreezePositionZ | (UnityEngine.RigidbodyConstraints.FreezeRotationX | (UnityEngine.RigidbodyConstraints.FreezeRotationY | UnityEngine.RigidbodyConstraints.FreezeRotationZ)));
+			rigidbody.constraints = UnityEngine.RigidbodyConstraints.FreezePositionX | UnityEngine.RigidbodyConstraints.FreezePositionZ | UnityEngine.RigidbodyConstraints.FreezeRotationX | UnityEngine.RigidbodyConstraints.FreezeRotationY | UnityEngine.RigidbodyConstraints.FreezeRotationZ;
 		}
 		if (Durum == "Kacis")
-		if (!(transform.position.y <= -2.1f))
+		if (transform.position.y > -2.1f)
 		{
 			animation.CrossFade("YuzmeIdle");
-			rigidbody.constraints = (UnityEngine.RigidbodyConstraints.FreezePositionX | (UnityEngine.RigidbodyConstraints.FreezePositionY | (UnityEngine.RigidbodyConstraints.FreezePositionZ | (UnityEngine.RigidbodyConstraints.FreezeRotationX | (UnityEngine.RigidbodyConstraints.FreezeRotationY | UnityEngine.RigidbodyConstraints.FreezeRotationZ)))));
+			rigidbody.constraints = UnityEngine.RigidbodyConstraints.FreezePositionX | UnityEngine.RigidbodyConstraints.FreezePositionY | UnityEngine.RigidbodyConstraints.FreezePositionZ | UnityEngine.RigidbodyConstraints.FreezeRotationX | UnityEngine.RigidbodyConstraints.FreezeRotationY | UnityEngine.RigidbodyConstraints.FreezeRotationZ;
 		}
 
-		if (!(transform.position.z <= 30))
+		if (transform.position.z > 30)
 		{
 			pozisyon = transform.position;
 			pozisyon.z = 29;
 			transform.position = pozisyon;
 			Yon--;
 		}
-		if (!(transform.position.z >= -300))
+		if (transform.position.z < -300)
 		{
 			pozisyon = transform.position;
 			pozisyon.z = -299;

@@ -28,14 +28,13 @@ public class InsanHareket : UnityEngine.MonoBehaviour
 		Sayac++;
 		UnityEngine.Vector3 YerDebug = Kafa.transform.TransformDirection(UnityEngine.Vector3.up);
 		UnityEngine.RaycastHit Hit;
-		Hit = default(UnityEngine.RaycastHit);
 		UnityEngine.Debug.DrawRay(Kafa.transform.position, YerDebug * 2, UnityEngine.Color.green);
 		transform.rotation = UnityEngine.Quaternion.Slerp(transform.rotation, UnityEngine.Quaternion.Euler(0, DonmeYonu, 0), DonusHizi);
 		UnityEngine.Vector3 pozisyon = transform.position;
 		pozisyon.x = 0;
 		transform.position = pozisyon;
 		// After repeated 180-degree subtractions a negative heading resets to 180.
-		if (!(DonmeYonu >= 0))
+		if (DonmeYonu < 0)
 		{
 			DonmeYonu = 180;
 		}
@@ -66,8 +65,8 @@ public class InsanHareket : UnityEngine.MonoBehaviour
 			rigidbody.useGravity = true;
 			GetComponent<UnityEngine.CapsuleCollider>().enabled = true;
 			Bel.GetComponent<UnityEngine.CapsuleCollider>().enabled = false;
-			rigidbody.constraints = UnityEngine.RigidbodyConstraints.FreezePositionX | (UnityEngine.RigidbodyConstraints.FreezeRotationX | (UnityEngine.RigidbodyConstraints.FreezeRotationY | UnityEngine.RigidbodyConstraints.FreezeRotationZ));
-			if (!(Sayac <= SayacSiniri))
+			rigidbody.constraints = UnityEngine.RigidbodyConstraints.FreezePositionX | UnityEngine.RigidbodyConstraints.FreezeRotationX | UnityEngine.RigidbodyConstraints.FreezeRotationY | UnityEngine.RigidbodyConstraints.FreezeRotationZ;
+			if (Sayac > SayacSiniri)
 			{
 				Durum = "Yuruyor";
 				// Range(180,182) with ints yields 180 or 181, so the turn is a reversal with a
@@ -83,7 +82,7 @@ public class InsanHareket : UnityEngine.MonoBehaviour
 			GetComponent<UnityEngine.CapsuleCollider>().enabled = true;
 			Bel.GetComponent<UnityEngine.CapsuleCollider>().enabled = false;
 			transform.Translate(0, 0, 0.05f);
-			rigidbody.constraints = UnityEngine.RigidbodyConstraints.FreezePositionX | (UnityEngine.RigidbodyConstraints.FreezeRotationX | (UnityEngine.RigidbodyConstraints.FreezeRotationY | UnityEngine.RigidbodyConstraints.FreezeRotationZ));
+			rigidbody.constraints = UnityEngine.RigidbodyConstraints.FreezePositionX | UnityEngine.RigidbodyConstraints.FreezeRotationX | UnityEngine.RigidbodyConstraints.FreezeRotationY | UnityEngine.RigidbodyConstraints.FreezeRotationZ;
 			// Sayac is not reset on reaching 200, so the idle state may reverse again at once if
 			// its limit is already passed.
 			if (Sayac > 200)
@@ -92,7 +91,7 @@ public class InsanHareket : UnityEngine.MonoBehaviour
 			}
 			// Dropping below local y -1 means it walked into the sea: clamp there and start
 			// swimming with a limit of 250 to 999 frames.
-			if (!(transform.localPosition.y >= -1))
+			if (transform.localPosition.y < -1)
 			{
 				pozisyon = transform.localPosition;
 				pozisyon.y = -1;
@@ -111,8 +110,8 @@ public class InsanHareket : UnityEngine.MonoBehaviour
 			GetComponent<UnityEngine.CapsuleCollider>().enabled = false;
 			Bel.GetComponent<UnityEngine.CapsuleCollider>().enabled = true;
 			transform.Translate(0, 0, 0.06f);
-			rigidbody.constraints = (UnityEngine.RigidbodyConstraints.FreezePositionX | (UnityEngine.RigidbodyConstraints.FreezePositionY | (UnityEngine.RigidbodyConstraints.FreezeRotationX | (UnityEngine.RigidbodyConstraints.FreezeRotationY | UnityEngine.RigidbodyConstraints.FreezeRotationZ))));
-			if (!(Sayac <= SayacSiniri))
+			rigidbody.constraints = UnityEngine.RigidbodyConstraints.FreezePositionX | UnityEngine.RigidbodyConstraints.FreezePositionY | UnityEngine.RigidbodyConstraints.FreezeRotationX | UnityEngine.RigidbodyConstraints.FreezeRotationY | UnityEngine.RigidbodyConstraints.FreezeRotationZ;
+			if (Sayac > SayacSiniri)
 			{
 				Durum = "DenizdeDuruyor";
 				Sayac = 0;
@@ -126,9 +125,9 @@ public class InsanHareket : UnityEngine.MonoBehaviour
 			// Treading-water depth, the same value the corpse and drowning poses use.
 			pozisyon.y = -2.218236f;
 			transform.localPosition = pozisyon;
-			rigidbody.constraints = (UnityEngine.RigidbodyConstraints.FreezePositionX | (UnityEngine.RigidbodyConstraints.FreezePositionY | (UnityEngine.RigidbodyConstraints.FreezePositionZ | (UnityEngine.RigidbodyConstraints.FreezeRotationX | (UnityEngine.RigidbodyConstraints.FreezeRotationY | UnityEngine.RigidbodyConstraints.FreezeRotationZ)))));
+			rigidbody.constraints = UnityEngine.RigidbodyConstraints.FreezePositionX | UnityEngine.RigidbodyConstraints.FreezePositionY | UnityEngine.RigidbodyConstraints.FreezePositionZ | UnityEngine.RigidbodyConstraints.FreezeRotationX | UnityEngine.RigidbodyConstraints.FreezeRotationY | UnityEngine.RigidbodyConstraints.FreezeRotationZ;
 			// Treading lasts half the swim limit; e.g. a limit of 600 gives 300 frames.
-			if (!(Sayac <= SayacSiniri / 2))
+			if (Sayac > SayacSiniri / 2)
 			{
 				Durum = "Yuzuyor";
 				DonmeYonu -= UnityEngine.Random.Range(180, 182);

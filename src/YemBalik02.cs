@@ -27,7 +27,6 @@ public class YemBalik02 : UnityEngine.MonoBehaviour
 		YonSayaci++;
 		UnityEngine.Vector3 forward = transform.TransformDirection(UnityEngine.Vector3.forward);
 		UnityEngine.RaycastHit hit;
-		hit = default(UnityEngine.RaycastHit);
 		UnityEngine.Debug.DrawRay(transform.position, forward * 2, UnityEngine.Color.red);
 		if (YonSayaci == 1)
 		{
@@ -72,11 +71,11 @@ public class YemBalik02 : UnityEngine.MonoBehaviour
 			YonSayaci = 2;
 		}
 		// Above the surface (y > 0) a positive pitch is forced, nosing the fish back down.
-		if (!(transform.position.y <= 0))
+		if (transform.position.y > 0)
 		{
 			XDonmeAci = UnityEngine.Random.Range(10, 40);
 		}
-		if (!(transform.position.y >= -54.9f))
+		if (transform.position.y < -54.9f)
 		{
 			pozisyon = transform.position;
 			pozisyon.y = -53.9f;
@@ -84,7 +83,7 @@ public class YemBalik02 : UnityEngine.MonoBehaviour
 			YDonme--;
 			YonSayaci = 2;
 		}
-		if (!(transform.position.z <= 30))
+		if (transform.position.z > 30)
 		{
 			pozisyon = transform.position;
 			pozisyon.z = 29;
@@ -92,7 +91,7 @@ public class YemBalik02 : UnityEngine.MonoBehaviour
 			YDonme--;
 			YonSayaci = 2;
 		}
-		if (!(transform.position.z >= -300))
+		if (transform.position.z < -300)
 		{
 			pozisyon = transform.position;
 			pozisyon.z = -299;
