@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Each frame sorts all "YolNoktasi" objects by distance and leaves Objeler set to the last one.
@@ -10,21 +9,12 @@ public class Deneme : UnityEngine.MonoBehaviour
 	public UnityEngine.GameObject Objeler;
 	public virtual void Update()
 	{
-		UnityEngine.GameObject[] Close = UnityEngine.GameObject.FindGameObjectsWithTag("YolNoktasi");
-		List<UnityEngine.GameObject> yakinlar = new List<UnityEngine.GameObject>(Close);
+		UnityEngine.GameObject[] noktalar = UnityEngine.GameObject.FindGameObjectsWithTag("YolNoktasi");
+		List<UnityEngine.GameObject> yakinlar = new List<UnityEngine.GameObject>(noktalar);
 		yakinlar.Sort(ByDistance);
-		System.Collections.IEnumerator numaralandirici = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(yakinlar);
-		while (numaralandirici.MoveNext())
+		foreach (UnityEngine.GameObject nokta in yakinlar)
 		{
-			object eleman = numaralandirici.Current;
-			UnityEngine.GameObject Cl;
-			if (!(eleman is UnityEngine.GameObject))
-			{
-				eleman = RuntimeServices.Coerce(eleman, typeof(UnityEngine.GameObject));
-			}
-			Cl = (UnityEngine.GameObject)eleman;
-			Objeler = Cl;
-			UnityScript.Lang.UnityRuntimeServices.Update(numaralandirici, Cl);
+			Objeler = nokta;
 		}
 	}
 	/// <summary>
