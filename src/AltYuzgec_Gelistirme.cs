@@ -39,8 +39,6 @@ public class AltYuzgec_Gelistirme : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool Onay=true;
-		
 		// Below level 5 the price is shown; at level 5 a language-dependent max label replaces it.
 		if(PiranhaOzellikler.Piranha_AltYuzgec_Seviye < 5)	
 			FiyatYazi.text=string.Empty + Fiyat+"LT";
@@ -148,7 +146,7 @@ public class AltYuzgec_Gelistirme : MonoBehaviour
 		
 		//---------------------------------------------------------------------- BackRoundProgresses
 		
-		if(OnayDurumu == Onay)
+		if(OnayDurumu == true)
 		{
 			OnaySuresi++;
 			if(OnaySuresi > 100)

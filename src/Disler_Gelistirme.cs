@@ -32,8 +32,6 @@ public class Disler_Gelistirme : MonoBehaviour
 	
 	public virtual void Update()
 	{
-		bool Onay=true;
-		
 		if(PiranhaOzellikler.Piranha_Disler_Seviye < 5)
 			FiyatYazi.text=string.Empty + Fiyat+"LT";
 		else
@@ -140,7 +138,7 @@ public class Disler_Gelistirme : MonoBehaviour
 		
 		//---------------------------------------------------------------------- BackRoundProgresses
 		
-		if(OnayDurumu == Onay)
+		if(OnayDurumu == true)
 		{
 			OnaySuresi++;
 			if(OnaySuresi > 100)

@@ -34,8 +34,6 @@ public class Govde_Gelistirme : MonoBehaviour {
 	
 	public virtual void Update ()
 	{
-		var Dogru = true;
-
 		// The price text updates every frame so it reflects the last frame's Fiyat, one frame
 		// behind a level change.
 		if(PiranhaOzellikler.Piranha_Govde_Seviye < 5)
@@ -135,7 +133,7 @@ public class Govde_Gelistirme : MonoBehaviour {
 		/// Satın Alma Onayı
 		///————————————————————————————
 		
-		if(OnayDurumu == Dogru){
+		if(OnayDurumu == true){
 			OnaySuresi++;
 
 			// OnayDurumu blocks repeat purchases until the counter passes 100, that is 101

@@ -1,13 +1,6 @@
 using System;
 using UnityEngine;
 
-
-#pragma warning disable 0108
-#pragma warning disable 0114
-#pragma warning disable 0219
-#pragma warning disable 0067
-#pragma warning disable 0168
-
 /// <summary>
 /// Reads saved upgrade levels once at start, then every physics step swaps fin, dorsal, lower fin
 /// and teeth meshes and sets body scale to match them, writing the matching stat values into the

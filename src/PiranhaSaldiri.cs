@@ -1,13 +1,6 @@
 using System;
 using UnityEngine;
 
-
-#pragma warning disable 0108
-#pragma warning disable 0114
-#pragma warning disable 0219
-#pragma warning disable 0067
-#pragma warning disable 0168
-
 /// <summary>
 /// Bite state machine. Saldiri 0 means idle; 1 to 8 are the living or dead human and diver targets,
 /// prey fish and sharks; -1 and -2 are boats. SaldiriSayaci counts physics steps inside one bite.

@@ -33,8 +33,6 @@ public class SirtYuzgec_Gelistirme : MonoBehaviour {
 	
 	public virtual void Update ()
 	{
-		var Dogru = true;
-
 		// At level 5 or more the price text is replaced by the max label for language 1 or 0.
 		if(PiranhaOzellikler.Piranha_SirtYuzgec_Seviye < 5)
 			FiyatYazi.text = string.Empty + Fiyat + "LT";
@@ -132,7 +130,7 @@ public class SirtYuzgec_Gelistirme : MonoBehaviour {
 		/// Satın Alma Onayı
 		///————————————————————————————
 		
-		if(OnayDurumu == Dogru){
+		if(OnayDurumu == true){
 			OnaySuresi++;
 			
 			// The block lasts until the counter exceeds 100, so 101 frames.

@@ -33,8 +33,6 @@ public class Yuzgec_Gelistirme : MonoBehaviour {
 	
 	public virtual void Update ()
 	{
-		var Dogru = true;
-
 		// Below level 5 the text shows Fiyat followed by "LT".
 		if(PiranhaOzellikler.Piranha_Yuzgec_Seviye < 5)
 			FiyatYazi.text = string.Empty + Fiyat + "LT";
@@ -130,7 +128,7 @@ public class Yuzgec_Gelistirme : MonoBehaviour {
 		/// Satın Alma Onayı
 		///————————————————————————————
 		
-		if(OnayDurumu == Dogru){
+		if(OnayDurumu == true){
 			OnaySuresi++;
 			
 			// Blocks further buys for 101 frames after a purchase, counted only while
