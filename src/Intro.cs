@@ -26,10 +26,9 @@ public class Intro : MonoBehaviour
 		{
 			// Raises the studio logo's alpha by 0.01 per step for the first 99 steps, so a logo
 			// starting at 0 is nearly opaque.
-			float GecicilikDegeri=ObvevexOyun.renderer.material.color.a + 0.01f;
 			Color GecicilikRenk=ObvevexOyun.renderer.material.color;
 			
-			GecicilikRenk.a=GecicilikDegeri;
+			GecicilikRenk.a += 0.01f;
 			ObvevexOyun.renderer.material.color = GecicilikRenk;	
 		}
 		
@@ -37,10 +36,9 @@ public class Intro : MonoBehaviour
 		{
 			// After step 200 the logo fades twice as fast; Sayac02 counts these steps and drives
 			// the title fade below.
-			float GecicilikDegeri=ObvevexOyun.renderer.material.color.a - 0.02f;
 			Color GecicilikRenk=ObvevexOyun.renderer.material.color;
 			
-			GecicilikRenk.a=GecicilikDegeri;
+			GecicilikRenk.a -= 0.02f;
 			ObvevexOyun.renderer.material.color = GecicilikRenk;	
 			
 			Sayac02++;
@@ -51,19 +49,17 @@ public class Intro : MonoBehaviour
 		if(Sayac02 < 400 && Sayac01 > 250)
 		{
 			// The title fades in from step 251 until the fade-out count reaches 400.
-			float GecicilikDegeri=ThePiranha.renderer.material.color.a + 0.01f;
 			Color GecicilikRenk=ThePiranha.renderer.material.color;
 			
-			GecicilikRenk.a=GecicilikDegeri;
+			GecicilikRenk.a += 0.01f;
 			ThePiranha.renderer.material.color = GecicilikRenk;	
 		}
 		
 		if(Sayac02 > 400)
 		{
-			float GecicilikDegeri=ThePiranha.renderer.material.color.a - 0.02f;
 			Color GecicilikRenk=ThePiranha.renderer.material.color;
 			
-			GecicilikRenk.a=GecicilikDegeri;
+			GecicilikRenk.a -= 0.02f;
 			ThePiranha.renderer.material.color = GecicilikRenk;	
 		}
 		
